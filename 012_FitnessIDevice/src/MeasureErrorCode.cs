@@ -1,0 +1,44 @@
+namespace Fitness.IDevice
+{
+    /// <summary>
+    /// 设备错误代码。
+    /// </summary>
+    public enum MeasureErrorCode
+    {
+        /// <summary>
+        /// 打开设备错误
+        /// </summary>
+        OpenDeviceError,
+        /// <summary>
+        /// 连接设备错误
+        /// </summary>
+        ConnectDeviceError,
+        /// <summary>
+        /// 未知错误
+        /// </summary>
+        Unknown,
+        /// <summary>
+        /// 设备未连接
+        /// </summary>
+        NotConnected,
+        /// <summary>
+        /// 未有手触摸传感器
+        /// 国内508/440：脚未贴紧如传感器
+        /// </summary>
+        NotTouchDevice,
+        /// <summary>
+        /// 不正确的手的位置
+        /// 国内508/440：脚的位置不正确 
+        /// </summary>
+        IncorrectHandPosition,
+        /// <summary>
+        /// 参数不正确
+        /// 国内508/440：数据范围不符合规范
+        /// </summary>
+        ParameterIsIncorrect,
+        /// <summary>
+        /// 测量结果数值异常
+        /// </summary>
+        ResultsOutOfRange
+    }
+}
