@@ -2,7 +2,8 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Configuration;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -228,11 +229,11 @@ namespace Framework.Core
         /// </summary>
         /// <param name="style"></param>
         /// <returns></returns>
-        private LifetimeManager GetLifetimeManager(LifetimeStyle style)
+        private ITypeLifetimeManager GetLifetimeManager(LifetimeStyle style)
         {
             // An unlisted LifetimeStyle value leaves this null, which is passed straight to
             // RegisterType.
-            LifetimeManager manager = null;
+            ITypeLifetimeManager manager = null;
             switch (style)
             {
                 case LifetimeStyle.Transient:

@@ -20,6 +20,14 @@ namespace Framework.Core
         /// <summary>
         /// Defines a <see cref="LifetimeManager"/> that want to control the lifetime of values via containers (Persistant - Container)
         /// </summary>
-        ContainerControlled
+        ContainerControlled,
+        /// <summary>
+        /// 每线程一个实例 (PerThread)
+        /// </summary>
+        Thread = PerThread,
+        /// <summary>
+        /// 单例 (ContainerControlled)
+        /// </summary>
+        Singleton = ContainerControlled
     }
 }
