@@ -94,9 +94,9 @@ namespace Fitness
                 foreach (string folder in folders)
                 {
                     s = new Style();
-                    // The theme key is the folder name after the last backslash, such as
+                    // The theme key is the folder name after the last directory separator, such as
                     // Style\Blue giving Blue.
-                    keyname = folder.Substring(folder.LastIndexOf("\\") + 1);
+                    keyname = folder.Substring(folder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     string[] files = Directory.GetFiles(folder);
                     foreach (string file in files)
                     {

@@ -18,6 +18,11 @@ namespace Fitness.IDesign
         /// <summary>
         /// 无应用
         /// </summary>
-        None
+        None,
+
+        /// <summary>
+        /// 拉伸
+        /// </summary>
+        Stretch
     }
 }

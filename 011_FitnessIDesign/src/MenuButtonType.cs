@@ -49,5 +49,9 @@ namespace Fitness.IDesign
         /// 其它
         /// </summary>
         OtherMenu,
+
+        DataSync = DataSyncMenu,
+
+        Info = UserMenu,
     }
 }

@@ -14,5 +14,7 @@ namespace Fitness.IDesign
         /// 表示容器居于左侧
         /// </summary>
         Parent,
+
+        Panel = Parent,
     }
 }

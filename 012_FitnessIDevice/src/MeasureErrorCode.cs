@@ -39,6 +39,28 @@ namespace Fitness.IDevice
         /// <summary>
         /// 测量结果数值异常
         /// </summary>
-        ResultsOutOfRange
+        ResultsOutOfRange,
+
+        DeviceOpenFail = OpenDeviceError,
+        DeviceOpenFail2 = ConnectDeviceError,
+        Unknow = Unknown,
+        DeviceNotConnected = NotConnected,
+        MeasureFailOfBodyNotContact = NotTouchDevice,
+        HandPoseIncorrect = IncorrectHandPosition,
+        InvalidArg = ParameterIsIncorrect,
+        ToSystemOfLimits = ResultsOutOfRange,
+
+        /// <summary>设备打开失败</summary>
+        DeviceBusy = OpenDeviceError,
+        /// <summary>连接失败</summary>
+        NoConnection = ConnectDeviceError,
+        /// <summary>连接被设备拒绝</summary>
+        ConnectionError = ConnectDeviceError,
+        /// <summary>命令或参数被设备拒绝</summary>
+        ArgumentsError = ParameterIsIncorrect,
+        /// <summary>设备内部错误</summary>
+        DeviceError = Unknown,
+        FatalDeviceFailure = Unknown,
+        ManufacturerSetupError = Unknown
     }
 }

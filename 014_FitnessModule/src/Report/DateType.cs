@@ -24,6 +24,18 @@ namespace Fitness.Module.Report
         /// <summary>
         /// 一年内
         /// </summary>
-        OneYear = 4
+        OneYear = 4,
+        /// <summary>
+        /// 最近一周
+        /// </summary>
+        Week = 5,
+        /// <summary>
+        /// 按年显示
+        /// </summary>
+        ShowYear = 6,
+        LastMonth = OneMonth,
+        LastThreeMonths = ThreeMonths,
+        LastHalfYear = HalfYear,
+        LastYear = OneYear
     }
 }
