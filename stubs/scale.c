@@ -245,10 +245,10 @@ typedef void (*MonitorProc)(int attach, uint16_t vid, uint16_t pid);
 static MonitorProc monitor_proc;
 static pthread_t monitor_thread;
 static volatile int monitoring;
+static int last;
 
 static void *monitor(void *unused)
 {
-    int last = plugged();
     while (monitoring) {
         usleep(200000);
         int state = plugged();
@@ -263,6 +263,7 @@ void SetMonitorProc(MonitorProc proc)
     monitor_proc = proc;
     if (!monitoring) {
         monitoring = 1;
+        last = plugged();
         pthread_create(&monitor_thread, 0, monitor, 0);
     }
 }

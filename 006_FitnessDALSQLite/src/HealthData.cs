@@ -503,7 +503,7 @@ namespace Fitness.DAL.SQLite
                 // The range is createdate from @createdate up to the current time at the moment of
                 // the call, grouped by day. Entries with a createdate after now are left out even
                 // if they are on today's date.
-                return GetListBySql("select guid,userguid,age,(sum(weight)/count(*)) as weight,(sum(height)/count(*)) as height,(sum(waist)/count(*)) as waist,(sum(hip)/count(*)) as hip,(sum(bmi)/count(*)) as bmi,(sum(whr)/count(*)) as whr,(sum(fp)/count(*)) as fp,(sum(bmr)/count(*)) as bmr,(sum(water)/count(*)) as water,(sum(area)/count(*)) as area,createdate,isdelete,Build FROM HealthData where isdelete=0 and  userguid=@userguid and createdate>=@createDate and  createdate<=@currentDate group by date(createdate)", parms);
+                return GetListBySql("select guid,userguid,age,(sum(weight)/count(*)) as weight,(sum(height)/count(*)) as height,(sum(waist)/count(*)) as waist,(sum(hip)/count(*)) as hip,(sum(bmi)/count(*)) as bmi,(sum(whr)/count(*)) as whr,(sum(fp)/count(*)) as fp,(sum(bmr)/count(*)) as bmr,(sum(water)/count(*)) as water,(sum(area)/count(*)) as area,createdate,isdelete,Build FROM HealthData where isdelete=0 and  userguid=@userguid and createdate>=@createdate and  createdate<=@currentDate group by date(createdate)", parms);
             }
             catch (Exception ex)
             {

@@ -1,7 +1,6 @@
 using Fitness.BLL;
 using Fitness.Model;
 using Fitness.Utility;
-using Fitness.IDesign.DataDefine;
 
 namespace Fitness.Module.Plan
 {
