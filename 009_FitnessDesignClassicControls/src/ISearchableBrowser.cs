@@ -1,7 +1,6 @@
 namespace Fitness.Design.Classic.Controls
 {
     using CFT=Framework.UI.WinForm.Controls;
-    using CFM = Framework.UI.WinForm.Mvp;
     using CFU = Framework.Utility;
 
     public interface ISearchableBrowser
