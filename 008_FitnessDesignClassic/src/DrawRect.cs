@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Direction = Fitness.IDesign.DirectionType;
+using DrawType = Fitness.IDesign.LayoutSytle;
 
 namespace Fitness.Design.Classic
 {

@@ -461,50 +461,6 @@ namespace Fitness.Design.Classic
             Heat.Draw(e.Graphics);
         }
 
-        /// <summary>
-        /// Totals for one food row, scaled by weight. Example: ENERC 1.2 and weight 150 give Energy
-        /// 180.
-        /// </summary>
-        internal class FoodEnergy
-        {
-            public double Weight;
-            public double Energy;
-            public double Protein;
-            public double Fat;
-            public double Cho;
-            public string FoodName;
-
-            public FoodEnergy(double weight, FoodDetail detail)
-            {
-                Weight = weight;
-
-                Energy = detail.ENERC * weight;
-                Protein = detail.PROTEIN * weight;
-                Fat = detail.FAT * weight;
-                Cho = detail.CHO * weight;
-                FoodName = detail.FoodName;
-            }
-        }
-
-        /// <summary>
-        /// One exercise row. Energy = standard × minutes, e.g. 4.5 × 30 = 135.
-        /// </summary>
-        internal class CalorieConsumptionValue
-        {
-            public string Caption;
-            public double Standard;
-            public int Minutes;
-            public double Energy;
-
-            public CalorieConsumptionValue(CalorieConsumption detail, int minutes)
-            {
-                Caption = detail.caption;
-                Standard = detail.standard;
-                Minutes = minutes;
-                Energy = detail.standard * minutes;
-            }
-        }
-
         RectangleF rc;
 
         private DrawHeat Heat;

@@ -16,5 +16,9 @@ namespace Fitness.IDesign
         Parent,
 
         Panel = Parent,
+
+        Left = Parent,
+
+        Form = Parent,
     }
 }

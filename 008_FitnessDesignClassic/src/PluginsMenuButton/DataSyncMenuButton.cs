@@ -83,7 +83,7 @@ namespace Fitness.Design.Classic.PluginsMenuButton
                 hd.age = d.Age;
                 // Height is divided by 100, so it is taken in centimetres and BMI comes out as
                 // weight per metre squared.
-                hd.bmi = d.Weight / Math.Pow(d.Height / 100, 2);
+                hd.bmi = d.Weight / Math.Pow(d.Height / 100.0, 2);
                 hd.createdate = d.Date;
                 hd.fp = d.Fat;
                 return hd;
@@ -96,7 +96,7 @@ namespace Fitness.Design.Classic.PluginsMenuButton
             try
             {
                 // Failures are only traced, and base click handling never runs for this button.
-                FormSync frmsync = new FormSync();
+                FormSync frmsync = new FormSync(GetData);
                 frmsync.ShowDialog();
             }
             catch (Exception ex)

@@ -10,7 +10,6 @@ using Fitness.Module.Measure;
 using Fitness.Module.Report;
 using Fitness.Utility;
 using Framework.Core;
-using Framework.Core.Logger;
 using Framework.Utility;
 using MessageBox = Fitness.Design.Classic.Controls.MessageBox;
 using System.Timers;
@@ -292,10 +291,10 @@ namespace Fitness.Design.Classic.PluginsPanel
             {
                 if (CommonData.UserInfo.code.Equals(CommonData.UserInfo.code) && !CommonData.UserInfo.styleName.Equals(oldStyleName))
                 {
-                    Fitness.Design.Classic.MainContainer.Instance.RefreshStyle();
+                    Fitness.Design.MainContainer.Instance.RefreshStyle();
                     if (CommonData.DefaultPlugins.Associate == null)
                     {
-                        CommonData.DefaultPlugins.Associate = Fitness.Design.Classic.MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["MeasurePanel"];
+                        CommonData.DefaultPlugins.Associate = Fitness.Design.MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["MeasurePanel"];
                     }
                     if (CommonData.DefaultPlugins.Associate != null)
                     {
@@ -318,7 +317,7 @@ namespace Fitness.Design.Classic.PluginsPanel
                 Fitness.Design.Classic.Controls.MessageBox.Show("当前您是以访客身份登录的，该功能无法用于访客模式。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            PluginsTabButton.TabButtonBase button = (PluginsTabButton.TabButtonBase)(Fitness.Design.Classic.MainContainer.GetContainer(IDesign.ContainerStyle.Function)["HealthPlanButton"]);
+            PluginsTabButton.TabButtonBase button = (PluginsTabButton.TabButtonBase)(Fitness.Design.MainContainer.GetContainer(IDesign.ContainerStyle.Function)["HealthPlanButton"]);
             if (button.Associate == null)
             {
                 button.Associate = MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["PlanPanel"];
@@ -334,10 +333,10 @@ namespace Fitness.Design.Classic.PluginsPanel
                 Fitness.Design.Classic.Controls.MessageBox.Show("当前您是以访客身份登录的，该功能无法用于访客模式。", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            PluginsTabButton.TabButtonBase button = (PluginsTabButton.TabButtonBase)(Fitness.Design.Classic.MainContainer.GetContainer(IDesign.ContainerStyle.Function)["DiaryButton"]);
+            PluginsTabButton.TabButtonBase button = (PluginsTabButton.TabButtonBase)(Fitness.Design.MainContainer.GetContainer(IDesign.ContainerStyle.Function)["DiaryButton"]);
             if (button.Associate == null)
             {
-                button.Associate = Fitness.Design.Classic.MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["DiaryPanel"];
+                button.Associate = Fitness.Design.MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["DiaryPanel"];
             }
             button.Associate.Initialize(button);
             button.Selected = true;
@@ -351,7 +350,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             if (editor.ShowDialog(MainContainer.Instance) == System.Windows.Forms.DialogResult.OK)
             {
                 CommonData.UserInfo = editor.CurrentUser;
-                Fitness.Design.Classic.MainContainer.Instance.RefreshStyle();
+                Fitness.Design.MainContainer.Instance.RefreshStyle();
                 if (CommonData.DefaultPlugins.Associate == null)
                 {
                     CommonData.DefaultPlugins.Associate = MainContainer.GetContainer(IDesign.ContainerStyle.Leftside)["MeasurePanel"];
@@ -745,7 +744,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             // 0.8. A zero hip has no meaningful ratio.
             CommonData.MeasureInfo.WHR = Math.Round(CommonData.UserInfo.waist / CommonData.UserInfo.hip, 2);
             CommonData.MeasureInfo.Area = CommonData.UserInfo.Area;
-            CommonData.MeasureInfo.Water = WaterStandard.GetWater(CommonData.UserInfo.age, CommonData.UserInfo.Gender, Result.FP);
+            CommonData.MeasureInfo.Water = Fitness.BLL.WaterStandard.GetWater(CommonData.UserInfo.age, CommonData.UserInfo.Gender, Result.FP);
 
             //保存体征数据
             Fitness.Model.HealthData healthData = new Fitness.Model.HealthData()

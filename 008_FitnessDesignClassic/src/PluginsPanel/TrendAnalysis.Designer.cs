@@ -12,7 +12,7 @@ namespace Fitness.Design.Classic.PluginsPanel
         private ZedGraphControl chartWeight;
         private ZedGraphControl chartWhr;
         private ZedGraphControl chartFp;
-        private Label label1;
+        private System.Windows.Forms.Label label1;
         private RadioButton rbnOneMonth;
         private RadioButton rbnThreeMonths;
         private RadioButton rbnHalfYear;
@@ -29,7 +29,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             this.chartWhr = new ZedGraphControl();
             this.chartFp = new ZedGraphControl();
             this.chartBmi = new ZedGraphControl();
-            this.label1 = new Label();
+            this.label1 = new System.Windows.Forms.Label();
             this.rbnOneMonth = new RadioButton();
             this.rbnThreeMonths = new RadioButton();
             this.rbnHalfYear = new RadioButton();

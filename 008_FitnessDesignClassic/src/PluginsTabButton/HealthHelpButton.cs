@@ -20,7 +20,7 @@ namespace Fitness.Design.Classic.PluginsTabButton
             this.CheckGuest = false;
             // The help panel may not be registered yet; OnClick repeats this lookup while
             // Associate is still null.
-            this.Associate = Fitness.Design.Classic.MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Left)["HealthHelp"];
+            this.Associate = Fitness.Design.MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Left)["HealthHelp"];
 
             this.RefreshStyle();
         }
@@ -47,7 +47,7 @@ namespace Fitness.Design.Classic.PluginsTabButton
 
             if (this.Associate == null)
             {
-                this.Associate = Fitness.Design.Classic.MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Left)["HealthHelp"];
+                this.Associate = Fitness.Design.MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Left)["HealthHelp"];
             }
             base.OnClick(e);
         }

@@ -45,7 +45,7 @@ namespace Fitness.Design.Classic.PluginsToolButton
             // A user switch is refused while measuring. The early return also skips base.OnClick.
             if (Common.Measureing)
             {
-                Controls.MessageBox.Show("正在测量,请稍后执行此功能!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Fitness.Design.Classic.Controls.MessageBox.Show("正在测量,请稍后执行此功能!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             FormSwitchUser frm = new FormSwitchUser();
