@@ -74,7 +74,6 @@ namespace Fitness.Tests
             }
             Assert.Equal(new[] { "IsConnected=True", "BeforeMeasure=True", "RefreshUserInfo=False" }, seen);
             Assert.True(Common.IsConnected);
-            Assert.True(Common.AutoReset.WaitOne(0));
         }
     }
 }

@@ -284,6 +284,9 @@ namespace Fitness
                     u.name = "访客";
                     u.isguest = true;
                     u.headimage = "Images\\Head\\default.png";
+                    u.styleName = "Blue";
+                    u.leftChart = ChartType.Weight.ToString();
+                    u.rightChart = ChartType.FP.ToString();
                     u.memo = "以该用户身份使用软件时不会记录相关的测量结果，并且软件的功能会受到一定限制。";
                     // If saving the guest fails, it is still used for this session.
                     bool success = Fitness.BLL.Users.Add(u);

@@ -233,7 +233,7 @@ namespace Fitness.Design
                 // Quotes are doubled so that the file name stays inside the SQL string literal,
                 // e.g. a'b.dll becomes a''b.dll. If the query fails, cfgList stays empty and every
                 // type is queued as new.
-                cfgList = BLL.PluginsConfig.GetList(string.Format("AssemblyName='{0}'", file.Replace("'", "''")));
+                cfgList = BLL.PluginsConfig.GetList(string.Format("AssemblyName='{0}'", file.Replace("'", "''"))) ?? new List<PluginsConfig>();
             }
             catch (Exception ex)
             {

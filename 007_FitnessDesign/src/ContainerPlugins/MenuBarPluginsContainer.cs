@@ -17,6 +17,7 @@ namespace Fitness.Design.ContainerPlugins
         public MenuBarPluginsContainer()
         {
             HideOther = false;
+            WrapContents = false;
         }
 
         #endregion

@@ -11,6 +11,7 @@ namespace Fitness.Design.ContainerPlugins
         public ToolBarPluginsContainer()
         {
             HideOther = false;
+            WrapContents = false;
         }
 
         public override ContainerStyle Style

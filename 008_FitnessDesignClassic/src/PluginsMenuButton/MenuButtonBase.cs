@@ -34,7 +34,7 @@ namespace Fitness.Design.Classic.PluginsMenuButton
             this.Font = new Font("微软雅黑", 9f);
             // ParentType always returns Menu, so every button is attached to the toolbar
             // container's Menu entry.
-            PluginsParent = MainContainer.GetContainer(ContainerStyle.ToolBar)[ParentType];
+            PluginsParent = MainContainer.GetContainer(ContainerStyle.TitleBar)[ParentType];
             PluginsParent.ContainerInvalidate += new ContainerInvalidateEventHandler(parent_ContainerInvalidate);
         }
 
