@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Framework.UI.WinForm.Controls.RTF;
 using ListBarControl;
@@ -20,12 +19,6 @@ namespace Fitness.Tests
         {
             public string name { get; set; }
             public int age { get; set; }
-        }
-
-        /// <summary>Raises a protected On... handler as the window system would.</summary>
-        private static void Raise(Control control, string handler, EventArgs e)
-        {
-            control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         [Fact]
@@ -54,7 +47,7 @@ namespace Fitness.Tests
             Assert.Equal("用户名:王五", ((TextObj)bar.Items[0].Cells.First()).Text);
 
             // a click on the second row's button selects the row, then reports the button
-            Raise(bar, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 210, 40 + 2 + 10, 0));
+            Ui.Raise(bar, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 210, 40 + 2 + 10, 0));
             Assert.Equal(new[] { "DiaryDelete:张三" }, clicked);
             Assert.Equal(1, bar.SelectedIndex);
 
@@ -143,8 +136,8 @@ namespace Fitness.Tests
                 var owner = new Form();
                 owner.Show();
                 popup.Show(10, 10, owner, 2);
-                Control second = Descendants(popup).OfType<PictureBox>().Single(p => p.Tag == popup.Images[1]);
-                Raise(second, "OnClick", EventArgs.Empty);
+                Control second = Ui.Descendants(popup).OfType<PictureBox>().Single(p => p.Tag == popup.Images[1]);
+                Ui.Raise(second, "OnClick", EventArgs.Empty);
                 Assert.Equal("b.png", chosen.Img.FileName);
                 Assert.False(popup.Visible);
                 owner.Close();
@@ -152,18 +145,6 @@ namespace Fitness.Tests
             finally
             {
                 Directory.Delete(folder, true);
-            }
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control grandchild in Descendants(child))
-                {
-                    yield return grandchild;
-                }
             }
         }
 

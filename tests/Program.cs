@@ -10,7 +10,21 @@ namespace Fitness.Tests
     /// </summary>
     internal static class Program
     {
+        private static readonly string StateFile = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "scale.test.state");
         private static bool registered;
+
+        static Program()
+        {
+            // the stand-in scale reads whether it is plugged in from this file
+            System.Environment.SetEnvironmentVariable("FITNESS_SCALE", StateFile);
+            Plug(true);
+        }
+
+        /// <summary>Plugs the stand-in scale in or out.</summary>
+        public static void Plug(bool plugged)
+        {
+            System.IO.File.WriteAllText(StateFile, plugged ? "1" : "0");
+        }
         private static Form mainForm;
 
         public static void RegisterModules()
@@ -38,6 +52,9 @@ namespace Fitness.Tests
                     Call("LoadStyles");
                     Call("LoadSysConfig");
                     mainForm = FitnessPlugins.MainForm;
+                    // the stand-in monitor's thread has called into the runtime once a plug event
+                    // was reported; it is stopped before the test domain unloads
+                    System.AppDomain.CurrentDomain.DomainUnload += delegate { FrameworkServices.ObjectService.GetService<Fitness.IDevice.IDeviceMonitor>().StopMonitor(); };
                     mainForm.Show();
                     Application.DoEvents();
                 }

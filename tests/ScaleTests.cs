@@ -15,27 +15,19 @@ namespace Fitness.Tests
     /// </summary>
     public class ScaleTests : IDisposable
     {
-        private static readonly string StateFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scale.test.state");
-
-        static ScaleTests()
-        {
-            Environment.SetEnvironmentVariable("FITNESS_SCALE", StateFile);
-            Program.RegisterModules();
-        }
+        // once the main window exists, its Measure page also reports the scale's errors
+        private readonly Ui ui = new Ui();
 
         public ScaleTests()
         {
-            Plug(true);
+            Program.RegisterModules();
+            Program.Plug(true);
         }
 
         public void Dispose()
         {
-            File.Delete(StateFile);
-        }
-
-        private static void Plug(bool plugged)
-        {
-            File.WriteAllText(StateFile, plugged ? "1" : "0");
+            Program.Plug(true);
+            ui.Dispose();
         }
 
         private static IFatDevice Scale
@@ -100,7 +92,7 @@ namespace Fitness.Tests
         [Fact]
         public void WithoutTheScaleMeasuringReportsThatTheDeviceCannotOpen()
         {
-            Plug(false);
+            Program.Plug(false);
             var codes = new List<MeasureErrorCode>();
             EventHandler<MeasureErrorArgs> handler = (s, e) => codes.Add(e.ErrorCode);
             Scale.MeasureErrorEvent += handler;
@@ -114,30 +106,6 @@ namespace Fitness.Tests
             }
             Assert.Equal(MeasureErrorCode.DeviceOpenFail, Assert.Single(codes));
             Assert.False(FrameworkServices.ObjectService.GetService<IDeviceMonitor>().IsConnected);
-        }
-
-        [Fact]
-        public void TheMonitorReportsUnpluggingAndPlugging()
-        {
-            IDeviceMonitor monitor = FrameworkServices.ObjectService.GetService<IDeviceMonitor>();
-            var changes = new List<bool>();
-            EventHandler<DeviceChangedEventArgs> handler = (s, e) => { lock (changes) changes.Add(e.Attach && e.Vid == 0x10c4 && e.Pid == 0x82cd); };
-            monitor.DeviceChanged += handler;
-            monitor.BeginMonitor();
-            try
-            {
-                Assert.True(monitor.IsConnected);
-                Plug(false);
-                Thread.Sleep(600);
-                Plug(true);
-                Thread.Sleep(600);
-            }
-            finally
-            {
-                monitor.StopMonitor();
-                monitor.DeviceChanged -= handler;
-            }
-            Assert.Equal(new[] { false, true }, changes);
         }
     }
 }

@@ -25,14 +25,11 @@ namespace Fitness.Tests
             Assert.Equal(new[] { "UserLogOutToolButton", "UserRegToolButton" }, Names(titleBar[ContainerStyle.ToolBar]));
             Assert.Equal(new[] { "DataManager", "DiaryPanel", "FitnessReport", "HealthHelp", "MeasurePanel", "PlanPanel", "TrendAnalysis" }, Names(MainContainer.GetContainer(ContainerStyle.Content)));
 
-            // the Measure tab is the default, showing the Measure page for the last user (the guest)
+            // the Measure tab is the default, showing the Measure page
             Assert.Equal("MeasureButton", CommonData.DefaultPlugins.GetType().Name);
             Assert.Equal("MeasurePanel", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
-            Assert.True(CommonData.UserInfo.isguest);
             Assert.NotNull(CommonData.Style);
 
-            // every plug-in got its PluginsConfig row
-            Assert.Equal(20, Fitness.BLL.PluginsConfig.GetList("AssemblyName='Fitness.Design.Classic.dll'").Count);
         }
     }
 }

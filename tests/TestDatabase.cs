@@ -4,7 +4,7 @@ using System.IO;
 using Fitness.DAL.SQLite.DbUtility;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
 
 namespace Fitness.Tests
 {

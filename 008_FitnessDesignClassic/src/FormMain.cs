@@ -266,6 +266,7 @@ namespace Fitness.Design.Classic
         protected override void OnHandleDestroyed(EventArgs e)
         {
             IsCreateHandle = false;
+            fatDeviceMonitor.StopMonitor();
             base.OnHandleDestroyed(e);
         }
 

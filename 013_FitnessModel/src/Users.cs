@@ -82,12 +82,12 @@ namespace Fitness.Model
             double area = 0;
             switch (Gender)
             {
-                case 0://男
+                case 1://男
                     // Example: a 170 cm, 60 kg male gives 0.969 + 0.726 + 0.0882 ≈ 1.78 m².
                     area = 0.0057 * height + 0.0121 * weight + 0.0882;
                     break;
-                case 1://女
-                    area = 0.0073 * height + 0.0127 * weight + 0.2106;
+                case 0://女
+                    area = 0.0073 * height + 0.0127 * weight - 0.2106;
                     break;
             }
             return area;
@@ -103,8 +103,8 @@ namespace Fitness.Model
         }
         /// <summary>
         /// 基础代谢率
-        /// 男：BMR=[661+（9.6×体重）+（1.72×身高）-（4.7×年龄）]kcal
-        /// 女：BMR=[67+（13.73×体重）+（5×身高）-（6.9×年龄）]kcal
+        /// 女：BMR=[661+（9.6×体重）+（1.72×身高）-（4.7×年龄）]kcal
+        /// 男：BMR=[67+（13.73×体重）+（5×身高）-（6.9×年龄）]kcal
         /// </summary>
         public double BMR
         {
@@ -115,18 +115,18 @@ namespace Fitness.Model
         }
         /// <summary>
         /// 基础代谢率
-        /// 男：BMR=[661+（9.6×体重）+（1.72×身高）-（4.7×年龄）]kcal
-        /// 女：BMR=[67+（13.73×体重）+（5×身高）-（6.9×年龄）]kcal
+        /// 女：BMR=[661+（9.6×体重）+（1.72×身高）-（4.7×年龄）]kcal
+        /// 男：BMR=[67+（13.73×体重）+（5×身高）-（6.9×年龄）]kcal
         /// </summary>
         public double GetBmr(double weight, int height)
         {
             double bmr = 0;
             switch (Gender)
             {
-                case 0://男
+                case 0://女
                     bmr = 661 + 9.6 * weight + 1.72 * height - 4.7 * age;
                     break;
-                case 1://女
+                case 1://男
                     bmr = 67 + 13.73 * weight + 5 * height - 6.9 * age;
                     break;
             }

@@ -39,6 +39,7 @@ namespace Fitness.Design.Classic.PluginsPanel {
             if (IsShow) {
                 ReturnParent();
                 e.Cancel = true;
+                Module.CommonData.MainFormClose = false;
             }
         }
 

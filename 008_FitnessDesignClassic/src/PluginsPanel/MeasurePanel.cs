@@ -208,7 +208,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             {
                 return;
             }
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && !Common.Measureing)
             {
                 BeginMeasure();
             }
@@ -722,6 +722,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             // one.
             IsFinish = false;
             Result = null;
+            WaitMeasure = true;
             this.MeasureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(MeasureThreadProc));
             MeasureThread.Start(args);
             // BeginMeasure runs on the UI thread and blocks here. MeasureTimeOut pumps messages,

@@ -16,6 +16,7 @@ namespace Fitness.Module.Measure
         public MeasureResult GetMeasureResult(MeasureArgs args)
         {
             var fatDevice = FrameworkServices.ObjectService.GetService<IFatDevice>();
+            fatDevice.MeasureErrorEvent -= fatDevice_MeasureErrorEvent;
             fatDevice.MeasureErrorEvent += fatDevice_MeasureErrorEvent;
             var fat = fatDevice.BeginMeasure(args);
             return fat;
