@@ -46,7 +46,7 @@ namespace Fitness.Tests
             return (Control)MainContainer.GetContainer(ContainerStyle.Content)[name];
         }
 
-        private static Users AddUser(int number, int gender, int height, double weight, int age)
+        internal static Users AddUser(int number, int gender, int height, double weight, int age)
         {
             var user = new Users { guid = Guid.NewGuid(), code = "user" + number, name = "用户" + number, Number = number, Gender = gender, Height = height, Weight = weight, age = age, waist = 70, hip = 90, styleName = "Blue", leftChart = "Weight", rightChart = "FP", password = "d47674ac2c7e54972b55dccb0338e717", createdate = DateTime.Now };
             Assert.True(Fitness.BLL.Users.Add(user));

@@ -22,7 +22,7 @@ namespace Fitness.Tests
             CommonData.UserInfo = Fitness.BLL.Users.GetModel(Guid.Empty);
         }
 
-        private static void Measured(Guid user, DateTime when, double weight, double fp)
+        internal static void Measured(Guid user, DateTime when, double weight, double fp)
         {
             Assert.True(Fitness.BLL.HealthData.Add(new HealthData { guid = Guid.NewGuid(), userguid = user, age = 30, weight = weight, height = 170, waist = 80, hip = 95, fp = fp, bmi = Math.Round(weight / 2.89, 2), whr = 0.84, createdate = when }));
         }

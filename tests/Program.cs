@@ -24,6 +24,12 @@ namespace Fitness.Tests
         public static void Plug(bool plugged)
         {
             System.IO.File.WriteAllText(StateFile, plugged ? "1" : "0");
+            // the monitor reports the change to the window's thread, which must take it before the
+            // domain unloads (StopMonitor waits for the monitor's thread)
+            if (mainForm != null)
+            {
+                Ui.Wait(() => Fitness.Utility.Common.IsConnected == plugged);
+            }
         }
         private static Form mainForm;
 

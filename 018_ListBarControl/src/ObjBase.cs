@@ -82,7 +82,8 @@ namespace ListBarControl
         }
 
         /// <summary>
-        /// 在行宽为 rowWidth 时的区域（相对于行）；右侧锚定时随行宽伸缩或移动
+        /// 在行宽为 rowWidth 时的区域（相对于行）；右侧锚定时随行宽伸缩或移动，
+        /// 只锚定右侧的单元格保持彼此的间距，最右的一个离行的右边 5 像素
         /// </summary>
         internal Rectangle GetBounds(int rowWidth)
         {
@@ -93,7 +94,18 @@ namespace ListBarControl
             }
             if (right)
             {
-                return new Rectangle(rowWidth - Width - 5, Top, Width, Height);
+                int farRight = Left + Width;
+                if (Parent != null)
+                {
+                    foreach (ObjBase cell in Parent.Cells)
+                    {
+                        if ((cell.Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right)
+                        {
+                            farRight = Math.Max(farRight, cell.Left + cell.Width);
+                        }
+                    }
+                }
+                return new Rectangle(rowWidth - 5 - (farRight - Left), Top, Width, Height);
             }
             return new Rectangle(Left, Top, Width, Height);
         }

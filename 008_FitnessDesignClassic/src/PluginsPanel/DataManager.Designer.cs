@@ -268,8 +268,8 @@ namespace Fitness.Design.Classic.PluginsPanel {
             this.btnReturn.Size = new System.Drawing.Size(84, 33);
             this.btnReturn.TabIndex = 28;
             this.btnReturn.Tag = "";
-            this.btnReturn.Text = "删除(&D)";
-            this.toolTip1.SetToolTip(this.btnReturn, "删除(&D)");
+            this.btnReturn.Text = "返回(&R)";
+            this.toolTip1.SetToolTip(this.btnReturn, "返回(&R)");
             this.btnReturn.Click += new System.EventHandler(this.btnReturn_Click);
             // 
             // DataManager

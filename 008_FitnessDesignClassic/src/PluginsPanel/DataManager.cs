@@ -201,6 +201,7 @@ namespace Fitness.Design.Classic.PluginsPanel {
                 return;
             }
             if (e.Alt == false) {
+                base.OnKeyUp(e);
                 return;
             }
             switch (e.KeyCode) {

@@ -679,7 +679,10 @@ namespace Fitness.Design.Classic.PluginsPanel
                 return;
 
             if (!e.Alt)
+            {
+                base.OnKeyUp(e);
                 return;
+            }
 
             switch (e.KeyCode)
             {

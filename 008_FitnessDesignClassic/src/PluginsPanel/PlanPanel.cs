@@ -634,7 +634,10 @@ namespace Fitness.Design.Classic.PluginsPanel
             if (!((Fitness.IDesign.IContainerBase)PluginsParent).Current.Name.Equals(this.Name))
                 return;
             if (!e.Alt)
+            {
+                base.OnKeyUp(e);
                 return;
+            }
 
             switch (e.KeyCode)
             {
@@ -1211,11 +1214,11 @@ namespace Fitness.Design.Classic.PluginsPanel
                 Fitness.Design.Classic.Controls.MessageBox.Show(String.Format(Common.MsgNotEmptyFormat, "计划名称"), Common.MsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            // On update, a plan found by the same name blocks saving only if it has a different
-            // guid, so a plan may keep its own name. On add, the check is by user and name.
+            // On update, a plan of the user's found by the same name blocks saving only if it has a
+            // different guid, so a plan may keep its own name. On add, the check is by user and name.
             if (IsUpdate)
             {
-                HealthPlan modelPlanName = Fitness.BLL.HealthPlan.GetModelByName(entity.name);
+                HealthPlan modelPlanName = Fitness.BLL.HealthPlan.GetList(entity.userguid).Find(p => p.name == entity.name);
                 if (modelPlanName != null)
                 {
                     if (!(entity.guid.Equals(modelPlanName.guid)))

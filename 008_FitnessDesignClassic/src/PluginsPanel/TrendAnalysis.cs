@@ -210,7 +210,7 @@ namespace Fitness.Design.Classic.PluginsPanel
             if (PluginsParent == null || PluginsParent.Current == null) return;
             if (!PluginsParent.Current.Name.Equals(Name)) return;
             // Only Alt+W/B/F/R switch the main chart; other keys only reach the base handler.
-            if (!e.Alt) return;
+            if (!e.Alt) { base.OnKeyUp(e); return; }
             switch (e.KeyCode)
             {
                 case Keys.W:

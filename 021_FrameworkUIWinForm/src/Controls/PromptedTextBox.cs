@@ -11,6 +11,7 @@ namespace Framework.UI.WinForm.Controls
     public class PromptedTextBox : TextBox
     {
         private bool prompting;
+        private bool switching;
         private Color foreColor;
         private Font font;
         private string _promptText;
@@ -41,9 +42,23 @@ namespace Framework.UI.WinForm.Controls
             get { return prompting ? string.Empty : base.Text; }
             set
             {
+                // 内容不变时不引发 TextChanged
+                if ((value ?? string.Empty) == Text)
+                {
+                    return;
+                }
                 HidePrompt();
                 base.Text = value;
                 ShowPrompt();
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            // 显示或隐藏提示文字不算内容的变化
+            if (!switching)
+            {
+                base.OnTextChanged(e);
             }
         }
 
@@ -77,7 +92,9 @@ namespace Framework.UI.WinForm.Controls
             {
                 Font = PromptFont;
             }
+            switching = true;
             base.Text = _promptText;
+            switching = false;
         }
 
         private void HidePrompt()
@@ -86,7 +103,9 @@ namespace Framework.UI.WinForm.Controls
             {
                 return;
             }
+            switching = true;
             base.Text = string.Empty;
+            switching = false;
             prompting = false;
             ForeColor = foreColor;
             Font = font;
