@@ -15,7 +15,7 @@ namespace Fitness.Design.Classic
     /// </summary>
     public class FormSwitchUser : DialogBase
     {
-        private readonly UserListView users = new UserListView { Size = new Size(540, 230) };
+        private readonly UserListView users = new UserListView { AutoScaleMode = AutoScaleMode.None };
         private readonly TextBox password = new TextBox { UseSystemPasswordChar = true, Enabled = false };
         private readonly Label selectedName = new Label { AutoSize = true };
         private Users selected;
@@ -23,7 +23,8 @@ namespace Fitness.Design.Classic
         public FormSwitchUser()
         {
             Text = "切换用户";
-            ClientSize = new Size(560, 100);
+            // the picker's tiles keep the designer's places (a font-scaled picker outgrows its size)
+            ClientSize = new Size(users.Width + 24, 100);
             AddBlock(users);
             AddRow("选择的用户:", selectedName);
             AddRow("密码:", password);
