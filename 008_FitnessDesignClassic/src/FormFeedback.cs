@@ -580,10 +580,8 @@ namespace Fitness.Design.Classic
             {
                 Client.Host = ServerName;
                 Client.Port = ServerPort;
-                // Order matters here. Credentials is assigned after UseDefaultCredentials and
-                // replaces the default credentials. Swapping these two lines would drop the
-                // configured user name and password.
-                Client.UseDefaultCredentials = true;
+                // The configured user name and password are the credentials (Mono's SmtpClient
+                // refuses UseDefaultCredentials = true, which these replaced anyway).
                 Client.DeliveryMethod = SmtpDeliveryMethod.Network;
                 Client.Credentials = new NetworkCredential(UserName, PassWord);
                 MailAddress msgFrom = GetMailAddRess(EmailFrom, UserCaption);

@@ -155,7 +155,12 @@ namespace Fitness.Design.Classic.Editor
             }
             catch
             {
-                File.Move(fileName, fileName); //如果有异常则恢复原来文件。
+                write.Close();
+                if (File.Exists(fileName + ".tmp"))
+                {
+                    File.Delete(fileName);
+                    File.Move(fileName + ".tmp", fileName); //如果有异常则恢复原来文件。
+                }
             }
             finally
             {
