@@ -79,14 +79,14 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void FeedbackReachesTheFeedbackAddressWithItsAttachmentAndASendErrorShowsInRed()
+        public void FeedbackReachesTheFeedbackAddressWithItsAttachmentAndAnErrorOrCancelIsShown()
         {
             string attachment = Path.Combine(Path.GetTempPath(), "fitness-attachment", "体重记录.txt");
             Directory.CreateDirectory(Path.GetDirectoryName(attachment));
             File.WriteAllText(attachment, "70.5 kg");
             string mail = null;
             Label message = null;
-            string error = null, result = null;
+            string error = null, cancelled = null, result = null;
             var listener = new TcpListener(IPAddress.Loopback, 2525);
             ui.Answer = f =>
             {
@@ -100,7 +100,14 @@ namespace Fitness.Tests
                         Ui.Raise(send, "OnClick", EventArgs.Empty);
                         Ui.Wait(() => message.ForeColor == System.Drawing.Color.Red);
                         error = message.Text;
+                        // a send that waits on the server is cancelled with the same button
                         listener.Start();
+                        Ui.Raise(send, "OnClick", EventArgs.Empty);
+                        Ui.Wait(() => listener.Pending());
+                        Ui.Raise(send, "OnClick", EventArgs.Empty);
+                        Ui.Wait(() => message.Text == "用户取消发送!");
+                        cancelled = message.Text;
+                        listener.AcceptTcpClient().Close();
                         // (opened on a folder without pictures: Mono's dialog can hang on closing while it makes thumbnails)
                         Field<OpenFileDialog>(f, "OpenFile").InitialDirectory = Path.GetDirectoryName(attachment);
                         Field<Button>(f, "AddAttachmentBut").PerformClick();
@@ -129,6 +136,7 @@ namespace Fitness.Tests
             }
 
             Assert.StartsWith("发送出错:", error);
+            Assert.Equal("用户取消发送!", cancelled);
             Assert.Contains("To: feedback@localhost", mail);
             Assert.Contains("Subject: =?utf-8?", mail);
             Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("70.5 kg")), mail);

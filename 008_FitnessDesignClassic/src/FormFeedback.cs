@@ -320,6 +320,9 @@ namespace Fitness.Design.Classic
                         IsStart = true;
                         break;
                     case SendState.Stoping:
+                        // Cleared before the abort: where the abort interrupts a blocked send at
+                        // once, the worker's catch reads it straight away.
+                        IsStart = false;
                         try
                         {
                             SendThread.Abort();
@@ -338,7 +341,6 @@ namespace Fitness.Design.Classic
                         SendMail.Enabled = false;
                         MsgL.ForeColor = Color.Black;
                         MsgL.Text = Msg;
-                        IsStart = false;
                         break;
                     case SendState.Stoped:
                         SendMail.Enabled = true;
