@@ -17,6 +17,8 @@ namespace UPDateSQL
         [DllImport("libsqlite3.so.0")]
         static extern int sqlite3_open_v2(byte[] filename, out IntPtr db, int flags, IntPtr vfs);
         [DllImport("libsqlite3.so.0")]
+        static extern int sqlite3_busy_timeout(IntPtr db, int milliseconds);
+        [DllImport("libsqlite3.so.0")]
         static extern int sqlite3_exec(IntPtr db, byte[] sql, IntPtr callback, IntPtr argument, IntPtr error);
         [DllImport("libsqlite3.so.0")]
         static extern IntPtr sqlite3_errmsg(IntPtr db);
@@ -37,6 +39,8 @@ namespace UPDateSQL
             int result = sqlite3_open_v2(Text(Path.Combine("..", "Fitness.db")), out db, OpenReadWrite, IntPtr.Zero);
             if (result == 0)
             {
+                // waits while another reader or writer holds the database
+                sqlite3_busy_timeout(db, 10000);
                 result = sqlite3_exec(db, Text(sql), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
             }
             if (result != 0)
