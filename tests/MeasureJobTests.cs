@@ -38,6 +38,7 @@ namespace Fitness.Tests
         public void Dispose()
         {
             Program.Plug(true);
+            ScaleTests.CloseMeasurePagesWaitingForm();
             ui.Dispose();
         }
 

@@ -27,14 +27,21 @@ namespace Fitness.Tests
         public void Dispose()
         {
             Program.Plug(true);
-            // a measurement made here also opened the Measure page's waiting form, which only the
-            // page's own measure thread closes
+            CloseMeasurePagesWaitingForm();
+            ui.Dispose();
+        }
+
+        /// <summary>
+        /// A measurement made straight on the scale also opens the Measure page's waiting form,
+        /// which only the page's own measure thread closes.
+        /// </summary>
+        internal static void CloseMeasurePagesWaitingForm()
+        {
             if (Common.Measureing)
             {
                 object page = Fitness.Design.MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Content)["MeasurePanel"];
                 page.GetType().GetMethod("CloseWaitingForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { "" });
             }
-            ui.Dispose();
         }
 
         private static IFatDevice Scale
