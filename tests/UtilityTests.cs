@@ -64,7 +64,8 @@ namespace Fitness.Tests
             try
             {
                 Common.IsConnected = true;
-                Common.BeforeMeasure = true;
+                // (false: with the main window open, true would open the Measure page's waiting form)
+                Common.BeforeMeasure = false;
                 Common.RefreshUserInfo = false;
                 Common.Measureing = false;
             }
@@ -72,7 +73,7 @@ namespace Fitness.Tests
             {
                 Common.PropertyChangeEvent -= handler;
             }
-            Assert.Equal(new[] { "IsConnected=True", "BeforeMeasure=True", "RefreshUserInfo=False" }, seen);
+            Assert.Equal(new[] { "IsConnected=True", "BeforeMeasure=False", "RefreshUserInfo=False" }, seen);
             Assert.True(Common.IsConnected);
         }
     }
