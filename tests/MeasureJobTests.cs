@@ -31,7 +31,7 @@ namespace Fitness.Tests
             ui = new Ui();
             TestDatabase.Fresh();
             Program.Plug(true);
-            Ui.Wait(() => Common.IsConnected && !Common.Measureing && Ui.Find<DynamicButton>(Page("MeasurePanel"), "MeasureButton").IsEnabled);
+            Ui.Wait(() => Common.IsConnected && !Common.Measureing && Ui.Find<DynamicButton>(Program.Page("MeasurePanel"), "MeasureButton").IsEnabled);
             CommonData.UserInfo = Fitness.BLL.Users.GetModel(Guid.Empty);
         }
 
@@ -40,11 +40,6 @@ namespace Fitness.Tests
             Program.Plug(true);
             ScaleTests.CloseMeasurePagesWaitingForm();
             ui.Dispose();
-        }
-
-        private static Control Page(string name)
-        {
-            return (Control)MainContainer.GetContainer(ContainerStyle.Content)[name];
         }
 
         internal static Users AddUser(int number, int gender, int height, double weight, int age)
@@ -57,7 +52,7 @@ namespace Fitness.Tests
         /// <summary>Clicks 开始测量 and waits until the page has finished measuring.</summary>
         private static void ClickMeasure()
         {
-            Ui.Raise(Ui.Find<DynamicButton>(Page("MeasurePanel"), "MeasureButton"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Find<DynamicButton>(Program.Page("MeasurePanel"), "MeasureButton"), "OnClick", EventArgs.Empty);
             Ui.Wait(() => !Common.Measureing, 3000);
         }
 
@@ -65,7 +60,7 @@ namespace Fitness.Tests
         public void TheMeasureButtonAndTheAlertFollowTheScaleAndPluggingInSetsItsClock()
         {
             IFatDevice scale = FrameworkServices.ObjectService.GetService<IFatDevice>();
-            DynamicButton measure = Ui.Find<DynamicButton>(Page("MeasurePanel"), "MeasureButton");
+            DynamicButton measure = Ui.Find<DynamicButton>(Program.Page("MeasurePanel"), "MeasureButton");
             scale.WriteTime(new DateTime(2001, 1, 1));
 
             Program.Plug(false);
@@ -91,7 +86,7 @@ namespace Fitness.Tests
                 HealthData guest = Fitness.BLL.HealthData.GetList(Guid.Empty).Single();
                 Assert.Equal(new[] { 17.7, 22.5, 0.84 }, new[] { guest.fp, guest.bmi, guest.whr });
                 Assert.Equal(60.24, guest.water, 2);
-                string report = ((Fitness.Design.Classic.PluginsPanel.FitnessReport)Page("FitnessReport")).ReportHtml;
+                string report = ((Fitness.Design.Classic.PluginsPanel.FitnessReport)Program.Page("FitnessReport")).ReportHtml;
                 Assert.DoesNotMatch(new Regex(@"\{\w+\}"), report);
 
                 // a second measurement in the same run, by a user who measures with the stored figures
@@ -103,11 +98,11 @@ namespace Fitness.Tests
 
                 // unplugged, the button is disabled; Enter on the page (back with Esc) measures and
                 // the page says why nothing is saved
-                Ui.Raise(Page("FitnessReport"), "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                Ui.Raise(Program.Page("FitnessReport"), "OnKeyUp", new KeyEventArgs(Keys.Escape));
                 Assert.Equal("MeasurePanel", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
                 Program.Plug(false);
                 Ui.Wait(() => !Common.IsConnected);
-                Ui.Raise(Page("MeasurePanel"), "OnKeyUp", new KeyEventArgs(Keys.Return));
+                Ui.Raise(Program.Page("MeasurePanel"), "OnKeyUp", new KeyEventArgs(Keys.Return));
                 Ui.Wait(() => ui.Messages.Count > 0);
                 Assert.Equal(new[] { "设备打开出错，请检查设备是否已连接。" }, ui.Messages);
                 Assert.Single(Fitness.BLL.HealthData.GetList(woman.guid));
@@ -140,7 +135,7 @@ namespace Fitness.Tests
         {
             Users user = AddUser(2, 1, 175, 70, 40);
             CommonData.UserInfo = user;
-            Control page = Page("MeasurePanel");
+            Control page = Program.Page("MeasurePanel");
             ((IPlugins)page).Initialize(CommonData.DefaultPlugins);
             var chart = Ui.Find<ZedGraph.ZedGraphControl>(page, "leftChart");
             Ui.Raise(chart, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));

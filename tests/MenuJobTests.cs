@@ -42,13 +42,7 @@ namespace Fitness.Tests
 
         private static void ClickMenu(string name)
         {
-            Control button = MainContainer.GetContainer(ContainerStyle.TitleBar)[ContainerStyle.MenuBar].Cast<IPlugins>().OfType<Control>().First(c => c.GetType().Name == name);
-            Ui.Raise(button, "OnClick", EventArgs.Empty);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            Ui.Raise(Program.TitleBarButton(ContainerStyle.MenuBar, name), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Receives one mail on the port the shipped Config/Config.db names, and gives its text.</summary>
@@ -94,8 +88,8 @@ namespace Fitness.Tests
                 {
                     f.BeginInvoke(new Action(() =>
                     {
-                        message = Field<Label>(f, "MsgL");
-                        Control send = Field<Control>(f, "SendMail");
+                        message = Ui.Field<Label>(f, "MsgL");
+                        Control send = Ui.Field<Control>(f, "SendMail");
                         // with no server listening, the error is shown in red
                         Ui.Raise(send, "OnClick", EventArgs.Empty);
                         Ui.Wait(() => message.ForeColor == System.Drawing.Color.Red);
@@ -109,8 +103,8 @@ namespace Fitness.Tests
                         cancelled = message.Text;
                         listener.AcceptTcpClient().Close();
                         // (opened on a folder without pictures: Mono's dialog can hang on closing while it makes thumbnails)
-                        Field<OpenFileDialog>(f, "OpenFile").InitialDirectory = Path.GetDirectoryName(attachment);
-                        Field<Button>(f, "AddAttachmentBut").PerformClick();
+                        Ui.Field<OpenFileDialog>(f, "OpenFile").InitialDirectory = Path.GetDirectoryName(attachment);
+                        Ui.Field<Button>(f, "AddAttachmentBut").PerformClick();
                         Ui.Raise(send, "OnClick", EventArgs.Empty);
                         mail = ReceiveMail(listener);
                         Ui.Wait(() => message.Text == "发送成功!");

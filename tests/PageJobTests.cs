@@ -36,18 +36,13 @@ namespace Fitness.Tests
         public void Dispose()
         {
             Common.Measureing = false;
-            Ui.Raise(Page(Current), "OnKeyUp", new KeyEventArgs(Keys.Escape));
+            Ui.Raise(Program.Page(Current), "OnKeyUp", new KeyEventArgs(Keys.Escape));
             ui.Dispose();
         }
 
         private static string Current
         {
             get { return MainContainer.GetContainer(ContainerStyle.Content).Current.Name; }
-        }
-
-        private static Control Page(string name)
-        {
-            return (Control)MainContainer.GetContainer(ContainerStyle.Content)[name];
         }
 
         private static void Click(Control control)
@@ -58,11 +53,6 @@ namespace Fitness.Tests
         private static void ClickTab(string name)
         {
             Click((Control)MainContainer.GetContainer(ContainerStyle.TabButton)[name]);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>Answers message boxes with the button of that result.</summary>
@@ -93,15 +83,15 @@ namespace Fitness.Tests
                 ClickTab(tab[0]);
                 Assert.Equal(tab[1], Current);
                 Assert.True(((Fitness.Design.Classic.PluginsTabButton.TabButtonBase)MainContainer.GetContainer(ContainerStyle.TabButton)[tab[0]]).Selected);
-                Ui.Raise(Page(tab[1]), "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                Ui.Raise(Program.Page(tab[1]), "OnKeyUp", new KeyEventArgs(Keys.Escape));
                 Assert.Equal("MeasurePanel", Current);
             }
             // data management is reached from health help, and its return button goes back there
             ClickTab("HealthHelputton");
-            Click(Ui.Find<Control>(Page("HealthHelp"), "DataButton"));
+            Click(Ui.Find<Control>(Program.Page("HealthHelp"), "DataButton"));
             Assert.Equal("DataManager", Current);
-            Assert.Equal("返回(&R)", Ui.Find<Control>(Page("DataManager"), "btnReturn").Text);
-            Click(Ui.Find<Control>(Page("DataManager"), "btnReturn"));
+            Assert.Equal("返回(&R)", Ui.Find<Control>(Program.Page("DataManager"), "btnReturn").Text);
+            Click(Ui.Find<Control>(Program.Page("DataManager"), "btnReturn"));
             Assert.Equal("HealthHelp", Current);
 
             Common.Measureing = true;
@@ -119,11 +109,11 @@ namespace Fitness.Tests
             ModuleTests.Measured(user.guid, DateTime.Today.AddDays(-3), 72, 24);
             ModuleTests.Measured(user.guid, DateTime.Today, 70, 22);
             ClickTab("TrendAnalysisButton");
-            ZedGraphControl main = Field<ZedGraphControl>(Page("TrendAnalysis"), "MainChart");
+            ZedGraphControl main = Ui.Field<ZedGraphControl>(Program.Page("TrendAnalysis"), "MainChart");
             Assert.Equal("体重趋势", main.GraphPane.Title.Text);
             Assert.Equal(2, main.GraphPane.CurveList[0].Points.Count);
 
-            Click(Field<ZedGraphControl>(Page("TrendAnalysis"), "chartFp"));
+            Click(Ui.Field<ZedGraphControl>(Program.Page("TrendAnalysis"), "chartFp"));
             Assert.Equal("脂肪率趋势", main.GraphPane.Title.Text);
             Assert.Equal(22.0, main.GraphPane.CurveList[0].Points[1].Y);
         }
@@ -132,7 +122,7 @@ namespace Fitness.Tests
         public void APlanIsCheckedSavedEnabledAndDeleted()
         {
             ClickTab("HealthPlanButton");
-            Control page = Page("PlanPanel");
+            Control page = Program.Page("PlanPanel");
             Click(Ui.Find<Control>(page, "addBtn"));
             Ui.Find<Control>(page, "planName").Text = "减重";
             Click(Ui.Find<Control>(page, "SaveBtn"));
@@ -169,7 +159,7 @@ namespace Fitness.Tests
             ModuleTests.Measured(user.guid, DateTime.Now.AddMinutes(-5), 70, 22);
             Assert.True(Ui.Wait(() => CommonData.TodayWeather != null));
             ClickTab("DiaryButton");
-            Control page = Page("DiaryPanel");
+            Control page = Program.Page("DiaryPanel");
             for (int i = 0; i < 2; i++)
             {
                 Click(Ui.Find<Control>(page, "AddItem"));
@@ -199,8 +189,8 @@ namespace Fitness.Tests
             ModuleTests.Measured(user.guid, DateTime.Today.AddHours(9), 70, 22);
             ModuleTests.Measured(Guid.NewGuid(), DateTime.Today.AddHours(8), 50, 10);
             ClickTab("HealthHelputton");
-            Click(Ui.Find<Control>(Page("HealthHelp"), "DataButton"));
-            Control page = Page("DataManager");
+            Click(Ui.Find<Control>(Program.Page("HealthHelp"), "DataButton"));
+            Control page = Program.Page("DataManager");
             ListView list = Ui.Find<ListView>(page, "lvData");
             Assert.Equal(new[] { "72", "71", "70" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
 
@@ -247,9 +237,9 @@ namespace Fitness.Tests
                 }
                 return false;
             };
-            Click(Ui.Find<Control>(Page("HealthHelp"), "CalcButton"));
+            Click(Ui.Find<Control>(Program.Page("HealthHelp"), "CalcButton"));
             Assert.Equal(new[] { "鸡蛋" }, found);
-            EnergyValue energy = Field<EnergyValue>(calculator, "FactEnergy");
+            EnergyValue energy = Ui.Field<EnergyValue>(calculator, "FactEnergy");
             // 100 g of egg: 13.3*4 + 8.8*9 + 2.8*4 = 143.6 kcal; 30 minutes of rope at 10 for 70 kg
             // burn 70*30*10/60 = 350
             Assert.Equal(143.6, energy.IntakeEnergy, 3);
@@ -262,7 +252,7 @@ namespace Fitness.Tests
         public void TheLastHelpTileSaysItIsComingAndTheKnowledgeLibraryListsTheArticles()
         {
             ClickTab("HealthHelputton");
-            Click(Ui.Find<Control>(Page("HealthHelp"), "AnlyButton"));
+            Click(Ui.Find<Control>(Program.Page("HealthHelp"), "AnlyButton"));
             Assert.Equal(new[] { "正在开发中..." }, ui.Messages);
 
             // the browser has no engine under Mono: the tree and the local pages it opens
@@ -278,7 +268,7 @@ namespace Fitness.Tests
                 }
                 return false;
             };
-            Click(Ui.Find<Control>(Page("HealthHelp"), "KnowledgeButton"));
+            Click(Ui.Find<Control>(Program.Page("HealthHelp"), "KnowledgeButton"));
             Assert.Equal(new[] { "健康知识库", "-认识体重指数", "营养饮食", "-平衡膳食", "运动健身", "-有氧运动" }, titles);
             Assert.All(Fitness.BLL.HealthKnowledge.GetList(), k => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, k.detail))));
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Fitness.Design;
@@ -68,9 +69,22 @@ namespace Fitness.Tests
             }
         }
 
-        private static void Call(string method)
+        /// <summary>Calls a private static method of Fitness.Program.</summary>
+        public static object Call(string method, params object[] arguments)
         {
-            typeof(Fitness.DebugTracer).Assembly.GetType("Fitness.Program").GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            return typeof(Fitness.DebugTracer).Assembly.GetType("Fitness.Program").GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+        }
+
+        /// <summary>The page of that name in the main window's content container.</summary>
+        public static Control Page(string name)
+        {
+            return (Control)MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.Content)[name];
+        }
+
+        /// <summary>The button of that type name on the title bar's menu or tool bar.</summary>
+        public static Control TitleBarButton(Fitness.IDesign.ContainerStyle bar, string name)
+        {
+            return MainContainer.GetContainer(Fitness.IDesign.ContainerStyle.TitleBar)[bar].Cast<Fitness.IDesign.IPlugins>().OfType<Control>().First(c => c.GetType().Name == name);
         }
     }
 }

@@ -64,6 +64,12 @@ namespace Fitness.Tests
             control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
+        /// <summary>A field of the object, private or not.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
         /// <summary>Pumps messages until the condition holds or the time is up.</summary>
         public static bool Wait(Func<bool> condition, int milliseconds = 10000)
         {

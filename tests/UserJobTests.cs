@@ -38,14 +38,9 @@ namespace Fitness.Tests
             MainContainer.Instance.RefreshStyle();
         }
 
-        private static Control TitleBarButton(ContainerStyle bar, string name)
-        {
-            return MainContainer.GetContainer(ContainerStyle.TitleBar)[bar].Cast<IPlugins>().OfType<Control>().First(c => c.GetType().Name == name);
-        }
-
         private static Control MeasurePage
         {
-            get { return (Control)MainContainer.GetContainer(ContainerStyle.Content)["MeasurePanel"]; }
+            get { return Program.Page("MeasurePanel"); }
         }
 
         /// <summary>Runs the steps on the dialog once it has opened, outside the answering timer's tick.</summary>
@@ -91,7 +86,7 @@ namespace Fitness.Tests
                 Ui.Descendants(f).OfType<TextBox>().First().Text = "韩梅梅";
                 Accept(f);
             });
-            Ui.Raise(TitleBarButton(ContainerStyle.ToolBar, "UserRegToolButton"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Program.TitleBarButton(ContainerStyle.ToolBar, "UserRegToolButton"), "OnClick", EventArgs.Empty);
 
             Assert.Equal(new[] { "用户名不能为空，请重新输入!" }, ui.Messages);
             Users saved = Fitness.BLL.Users.GetModel("韩梅梅");
@@ -113,7 +108,7 @@ namespace Fitness.Tests
                 Password(f).Text = "abc";
                 Accept(f);
             });
-            Ui.Raise(TitleBarButton(ContainerStyle.ToolBar, "UserLogOutToolButton"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Program.TitleBarButton(ContainerStyle.ToolBar, "UserLogOutToolButton"), "OnClick", EventArgs.Empty);
 
             Assert.Equal(new[] { "密码不正确，请重新输入!" }, ui.Messages);
             Assert.Equal(lucy.guid, CommonData.UserInfo.guid);
@@ -123,7 +118,7 @@ namespace Fitness.Tests
         [Fact]
         public void TheProfileChangesTheThemeAndTheGuestCannotEditIt()
         {
-            Ui.Raise(TitleBarButton(ContainerStyle.MenuBar, "UserInfoMenuButton"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Program.TitleBarButton(ContainerStyle.MenuBar, "UserInfoMenuButton"), "OnClick", EventArgs.Empty);
             Ui.Raise(Ui.Find<Control>(MeasurePage, "UserFace"), "OnClick", EventArgs.Empty);
             Assert.Empty(ui.Dialogs);
 
@@ -133,7 +128,7 @@ namespace Fitness.Tests
                 Ui.Descendants(f).OfType<ComboBox>().First(c => c.Items.Contains("Green")).SelectedItem = "Green";
                 Accept(f);
             });
-            Ui.Raise(TitleBarButton(ContainerStyle.MenuBar, "UserInfoMenuButton"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Program.TitleBarButton(ContainerStyle.MenuBar, "UserInfoMenuButton"), "OnClick", EventArgs.Empty);
 
             Assert.Equal("Green", Fitness.BLL.Users.GetModel(CommonData.UserInfo.guid).styleName);
             Assert.Same(CommonData.StyleManager.GetStyle("Green").GetStyleImage("Title"), ((Control)MainContainer.GetContainer(ContainerStyle.TitleBar)).BackgroundImage);
@@ -197,7 +192,7 @@ namespace Fitness.Tests
             });
             // the last user as Program.Main loads it, then the window's Shown handler once the
             // machine code has been read
-            CommonData.UserInfo = (Users)typeof(Fitness.DebugTracer).Assembly.GetType("Fitness.Program").GetMethod("LoadLastLoginUser", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { last });
+            CommonData.UserInfo = (Users)Program.Call("LoadLastLoginUser", last);
             Assert.Equal(lucy.guid, CommonData.UserInfo.guid);
             Common.AutoReset.Set();
             main.GetType().GetMethod("MainForm_Shown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
