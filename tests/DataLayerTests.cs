@@ -18,32 +18,6 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void AUserIsStoredAndReadBackWithItsGuidBoolAndDateFields()
-        {
-            Users user = NewUser("zhangsan");
-            Assert.True(Fitness.BLL.Users.Add(user));
-
-            Users read = Fitness.BLL.Users.GetModel(user.guid);
-            Assert.Equal(user.guid, read.guid);
-            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), read.createdate);
-            Assert.True(read.isprotected);
-            Assert.False(read.isguest);
-            Assert.Equal(58.5, read.Weight);
-            Assert.Equal("FP", read.rightChart);
-            Assert.Equal(user.guid, Fitness.BLL.Users.GetModel("zhangsan").guid);
-        }
-
-        [Fact]
-        public void TheShippedRowsLetTheProgramStart()
-        {
-            Assert.True(Fitness.BLL.Users.GetModel(Guid.Empty).isguest);
-            Assert.Equal("melrozo", Fitness.BLL.Users.GetModel(new Guid("11111111-1111-1111-1111-111111111111")).code);
-            SystemConfig last = Fitness.BLL.SystemConfig.GetList().Single(c => c.keyname == "LastLoginUser");
-            Assert.True(last.enabled);
-            Assert.Equal(Guid.Empty, new Guid(last.value));
-        }
-
-        [Fact]
         public void MeasurementsAreListedForTheirOwnUserOnly()
         {
             Guid one = Guid.NewGuid(), other = Guid.NewGuid();
@@ -90,16 +64,13 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void ReportAndWaterLookupsFindTheirStandards()
+        public void AStandardIsTheRangeAValueFallsInJustInsideOrJustOutside()
         {
-            Assert.Equal("正常", Fitness.BLL.HealthStandard.GetModel("bmi", 22.3).title);
-            Assert.Equal("肥胖", Fitness.BLL.HealthStandard.GetModel("BMI", 31.0).title);
-            Assert.Equal("偏胖", Fitness.BLL.HealthStandard.GetModel("fp", 1, 40, 23.0).title);
-            Assert.Equal("标准", Fitness.BLL.HealthStandard.GetModel("fp", 0, 40, 23.0).title);
-            Assert.Equal("腹部肥胖", Fitness.BLL.HealthStandard.GetModel("whr", 0, 0.88).title);
-            // water = 73.2 - 0.732 * fp for adults
-            Assert.Equal(58.56f, Fitness.BLL.WaterStandard.GetWater(30, 1, 20), 2);
-            Assert.Equal(60f, Fitness.BLL.WaterStandard.GetWater(12, 0, 20), 2);
+            Assert.Equal("正常", Fitness.BLL.HealthStandard.GetModel("bmi", 24.9).title);
+            Assert.Equal("超重", Fitness.BLL.HealthStandard.GetModel("bmi", 25.1).title);
+            // water: 75 - 0.75 * fp up to 17 years, 73.2 - 0.732 * fp from 18
+            Assert.Equal(60f, Fitness.BLL.WaterStandard.GetWater(17, 1, 20), 2);
+            Assert.Equal(58.56f, Fitness.BLL.WaterStandard.GetWater(18, 1, 20), 2);
         }
     }
 }

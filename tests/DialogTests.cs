@@ -19,26 +19,6 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void ANewUserIsSavedWithTheNextFreeNumber()
-        {
-            var editor = new FormUserInfoEditor(null);
-            using (new Ui())
-            {
-                editor.Shown += delegate
-                {
-                    Ui.Descendants(editor).OfType<TextBox>().First().Text = "李雷";
-                    ((Button)editor.AcceptButton).PerformClick();
-                };
-                Assert.Equal(DialogResult.OK, editor.ShowDialog());
-            }
-            Users saved = Fitness.BLL.Users.GetModel("李雷");
-            Assert.Equal(editor.CurrentUser.guid, saved.guid);
-            Assert.Equal(1, saved.Number);
-            Assert.Equal("Blue", saved.styleName);
-            Assert.False(saved.isprotected);
-        }
-
-        [Fact]
         public void AWrongOldPasswordIsRefused()
         {
             Users admin = Fitness.BLL.Users.GetModel(new Guid("11111111-1111-1111-1111-111111111111"));

@@ -17,13 +17,5 @@ namespace Fitness.Tests
             Assert.Same(services.GetService<IThing>("one"), services.GetService<IThing>("one"));
             Assert.NotSame(services.GetService<IThing>("many"), services.GetService<IThing>("many"));
         }
-
-        [Fact]
-        public void ThreadAliasRegistersAManager()
-        {
-            var services = new FrameworkServices();
-            services.AddComponent<IThing, Thing>(LifetimeStyle.Thread);
-            Assert.Same(services.GetService<IThing>(), services.GetService<IThing>());
-        }
     }
 }

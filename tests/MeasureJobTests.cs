@@ -78,35 +78,33 @@ namespace Fitness.Tests
         [Fact]
         public void MeasuringSavesEachUsersResultAndShowsTheirReport()
         {
-            {
-                // the guest gives the figures in FormGuestMeasureInfoEditor (170 cm, 65 kg, 30, male)
-                ClickMeasure();
-                Assert.IsType<Fitness.Design.Classic.Editor.FormGuestMeasureInfoEditor>(ui.Dialogs.Single());
-                Assert.Equal("FitnessReport", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
-                HealthData guest = Fitness.BLL.HealthData.GetList(Guid.Empty).Single();
-                Assert.Equal(new[] { 17.7, 22.5, 0.84 }, new[] { guest.fp, guest.bmi, guest.whr });
-                Assert.Equal(60.24, guest.water, 2);
-                string report = ((Fitness.Design.Classic.PluginsPanel.FitnessReport)Program.Page("FitnessReport")).ReportHtml;
-                Assert.DoesNotMatch(new Regex(@"\{\w+\}"), report);
+            // the guest gives the figures in FormGuestMeasureInfoEditor (170 cm, 65 kg, 30, male)
+            ClickMeasure();
+            Assert.IsType<Fitness.Design.Classic.Editor.FormGuestMeasureInfoEditor>(ui.Dialogs.Single());
+            Assert.Equal("FitnessReport", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
+            HealthData guest = Fitness.BLL.HealthData.GetList(Guid.Empty).Single();
+            Assert.Equal(new[] { 17.7, 22.5, 0.84 }, new[] { guest.fp, guest.bmi, guest.whr });
+            Assert.Equal(60.24, guest.water, 2);
+            string report = ((Fitness.Design.Classic.PluginsPanel.FitnessReport)Program.Page("FitnessReport")).ReportHtml;
+            Assert.DoesNotMatch(new Regex(@"\{\w+\}"), report);
 
-                // a second measurement in the same run, by a user who measures with the stored figures
-                Users woman = AddUser(1, 0, 160, 64, 30);
-                CommonData.UserInfo = woman;
-                ClickMeasure();
-                Assert.Single(ui.Dialogs);
-                Assert.Equal(31.5, Fitness.BLL.HealthData.GetList(woman.guid).Single().fp);
+            // a second measurement in the same run, by a user who measures with the stored figures
+            Users woman = AddUser(1, 0, 160, 64, 30);
+            CommonData.UserInfo = woman;
+            ClickMeasure();
+            Assert.Single(ui.Dialogs);
+            Assert.Equal(31.5, Fitness.BLL.HealthData.GetList(woman.guid).Single().fp);
 
-                // unplugged, the button is disabled; Enter on the page (back with Esc) measures and
-                // the page says why nothing is saved
-                Ui.Raise(Program.Page("FitnessReport"), "OnKeyUp", new KeyEventArgs(Keys.Escape));
-                Assert.Equal("MeasurePanel", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
-                Program.Plug(false);
-                Ui.Wait(() => !Common.IsConnected);
-                Ui.Raise(Program.Page("MeasurePanel"), "OnKeyUp", new KeyEventArgs(Keys.Return));
-                Ui.Wait(() => ui.Messages.Count > 0);
-                Assert.Equal(new[] { "设备打开出错，请检查设备是否已连接。" }, ui.Messages);
-                Assert.Single(Fitness.BLL.HealthData.GetList(woman.guid));
-            }
+            // unplugged, the button is disabled; Enter on the page (back with Esc) measures and
+            // the page says why nothing is saved
+            Ui.Raise(Program.Page("FitnessReport"), "OnKeyUp", new KeyEventArgs(Keys.Escape));
+            Assert.Equal("MeasurePanel", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
+            Program.Plug(false);
+            Ui.Wait(() => !Common.IsConnected);
+            Ui.Raise(Program.Page("MeasurePanel"), "OnKeyUp", new KeyEventArgs(Keys.Return));
+            Ui.Wait(() => ui.Messages.Count > 0);
+            Assert.Equal(new[] { "设备打开出错，请检查设备是否已连接。" }, ui.Messages);
+            Assert.Single(Fitness.BLL.HealthData.GetList(woman.guid));
         }
 
         [Fact]

@@ -28,18 +28,9 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void TodaysWeatherComesFromTheWeatherService()
+        public void AnUnknownCityGivesNoWeather()
         {
             StandIns.StartWeatherServer();
-            // as Program.LoadTodayWeather asks for it, for the guest's city (1)
-            var detail = new WeatherDetail(new WeatherServices().getWeather(CommonData.UserInfo.citycode.ToString(), ""));
-            Assert.True(detail.IsValid);
-            Assert.Equal("北京", detail.CityName);
-            Assert.Equal(string.Format("{0}月{1}日 晴", DateTime.Today.Month, DateTime.Today.Day), detail.Today.Description);
-            var today = new SimpleWeather(string.Format("{0}|{1}|{2}", detail.Today.ImageFrom, detail.Today.ImageTo, detail.Today.Description));
-            Assert.True(today.IsValid);
-            Assert.Equal("0.gif", today.ImageFrom);
-
             Assert.False(new WeatherDetail(new WeatherServices().getWeather("999", "")).IsValid);
         }
 

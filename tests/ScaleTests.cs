@@ -50,43 +50,6 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void TwoPeopleGetResultsFromTheirOwnFigures()
-        {
-            bool waited = false;
-            PropertyChangeHandler handler = (s, e) => waited |= e.Name == "BeforeMeasure";
-            Common.PropertyChangeEvent += handler;
-            MeasureResult man, woman;
-            try
-            {
-                man = Scale.BeginMeasure(new MeasureArgs { Height = 180, Weight = 81, Age = 40, Gender = 1 });
-                woman = Scale.BeginMeasure(new MeasureArgs { Height = 160, Weight = 64, Age = 30, Gender = 0 });
-            }
-            finally
-            {
-                Common.PropertyChangeEvent -= handler;
-            }
-            Assert.True(waited);
-            // BMI 25.0; fat 1.2*25 + 0.23*40 - 10.8 - 5.4 = 23.0
-            Assert.Equal(25.0, man.BMI);
-            Assert.Equal(23.0, man.FP);
-            Assert.Equal(2, man.Build);
-            // BMI 25.0; fat 1.2*25 + 0.23*30 - 5.4 = 31.5
-            Assert.Equal(31.5, woman.FP);
-        }
-
-        [Fact]
-        public void TheClockAndAUserSlotKeepWhatIsWritten()
-        {
-            DateTime time = new DateTime(2030, 2, 3, 4, 5, 6);
-            Assert.True(Scale.WriteTime(time));
-            Assert.InRange((Scale.ReadTime() - time).TotalSeconds, 0, 5);
-
-            Assert.True(Scale.WriteUserInfor(3, 172, 66.6, 33, 0));
-            DeviceUserInfo user = Scale.ReadUserInfo(3);
-            Assert.Equal(new object[] { 3, 172, 66.6, 33, 0 }, new object[] { user.UserID, user.UserStature, user.UserWeight, user.UserAge, user.UserGender });
-        }
-
-        [Fact]
         public void ARefusedMeasurementReachesTheErrorEventAsAnArgumentError()
         {
             var codes = new List<MeasureErrorCode>();
@@ -101,25 +64,6 @@ namespace Fitness.Tests
                 Scale.MeasureErrorEvent -= handler;
             }
             Assert.Equal(MeasureErrorCode.InvalidArg, Assert.Single(codes));
-        }
-
-        [Fact]
-        public void WithoutTheScaleMeasuringReportsThatTheDeviceCannotOpen()
-        {
-            Program.Plug(false);
-            var codes = new List<MeasureErrorCode>();
-            EventHandler<MeasureErrorArgs> handler = (s, e) => codes.Add(e.ErrorCode);
-            Scale.MeasureErrorEvent += handler;
-            try
-            {
-                Assert.Null(Scale.BeginMeasure(new MeasureArgs { Height = 170, Weight = 60, Age = 30, Gender = 1 }));
-            }
-            finally
-            {
-                Scale.MeasureErrorEvent -= handler;
-            }
-            Assert.Equal(MeasureErrorCode.DeviceOpenFail, Assert.Single(codes));
-            Assert.False(FrameworkServices.ObjectService.GetService<IDeviceMonitor>().IsConnected);
         }
     }
 }

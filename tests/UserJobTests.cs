@@ -91,6 +91,7 @@ namespace Fitness.Tests
             Assert.Equal(new[] { "用户名不能为空，请重新输入!" }, ui.Messages);
             Users saved = Fitness.BLL.Users.GetModel("韩梅梅");
             Assert.Equal(saved.guid, CommonData.UserInfo.guid);
+            Assert.Equal(1, saved.Number);
             Assert.Equal(saved.guid.ToString(), Fitness.BLL.SystemConfig.GetModel("LastLoginUser").value);
             Assert.Equal("韩梅梅", Ui.Find<Control>(MeasurePage, "CurrentUser").Text);
         }

@@ -32,7 +32,7 @@ namespace Fitness.Design.Classic.PluginsMenuButton
             AutoLoad = false;
             // Set after Init, so this font replaces the Segoe UI font set there.
             this.Font = new Font("微软雅黑", 9f);
-            // ParentType always returns Menu, so every button is attached to the toolbar
+            // ParentType always returns Menu, so every button is attached to the title bar
             // container's Menu entry.
             PluginsParent = MainContainer.GetContainer(ContainerStyle.TitleBar)[ParentType];
             PluginsParent.ContainerInvalidate += new ContainerInvalidateEventHandler(parent_ContainerInvalidate);

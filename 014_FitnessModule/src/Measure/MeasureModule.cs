@@ -10,8 +10,8 @@ namespace Fitness.Module.Measure
     {
         public event EventHandler<MeasureErrorArgs> MeasureErrorEvent;
         /// <summary>
-        /// The handler is added on every call, and nothing here removes it. If the device service
-        /// returns the same object, one error is raised once for each earlier call.
+        /// The handler is removed before it is added, so where the device service returns the
+        /// same object each error is raised once.
         /// </summary>
         public MeasureResult GetMeasureResult(MeasureArgs args)
         {
