@@ -14,7 +14,15 @@
  * (cmd + status + len + data..) mod 256 for an answer; status 06 ACK, 15 NACK (data = error type),
  * 11 WAIT (measuring: waiting for the hands, the result follows).
  * It keeps its own clock (an offset from the host's), ten user slots, the history of the
- * measurements it made, and its serial number, for as long as the library is loaded.
+ * measurements taken on the scale itself, and its serial number, for as long as the library is loaded.
+ * The measurements the program orders (command 10) are answered, not kept.
+ *
+ * Stepping on the scale: the file named by FITNESS_SCALE_STEP (default "scale.step" in the current
+ * folder), a line a person: "member height weight age gender", e.g. "1 170 65.5 30 1" (member 0-9,
+ * height in cm, weight in kg, gender 1 male, 0 female). The scale takes the file once (and removes
+ * it) when the program next sends it a command, works out the fat percentage as for command 10,
+ * stamps each record with its own clock and keeps it with that member's number; bad lines are
+ * passed over. (Only the HidDriver copy of this file keeps the scale's memory.)
  * Fat percentage: Deurenberg, BF% = 1.2 BMI + 0.23 age - 10.8 sex - 5.4 (sex 1 male, 0 female).
  */
 #include <pthread.h>
@@ -92,11 +100,43 @@ static void put_user(uint8_t *d, int id, const User *u)
     d[3] = u->weight10 >> 8; d[4] = u->weight10 & 0xFF; d[5] = u->age; d[6] = u->gender;
 }
 
+static int valid(const User *u)
+{
+    return u->height >= 100 && u->height <= 220 && u->weight10 > 0 && u->weight10 <= 10098
+        && u->age >= 1 && u->age <= 99 && u->gender >= 0 && u->gender <= 1;
+}
+
 static int get_user(const uint8_t *d, User *u)
 {
     u->height = d[0] << 8 | d[1]; u->weight10 = d[2] << 8 | d[3]; u->age = d[4]; u->gender = d[5]; u->used = 1;
-    return u->height >= 100 && u->height <= 220 && u->weight10 > 0 && u->weight10 <= 10098
-        && u->age >= 1 && u->age <= 99 && u->gender <= 1;
+    return valid(u);
+}
+
+static int fat10_of(const User *u, double *bmi)
+{
+    double h = u->height / 100.0;
+    *bmi = u->weight10 / 10.0 / (h * h);
+    double fat = 1.2 * *bmi + 0.23 * u->age - 10.8 * u->gender - 5.4;
+    return (int)((fat < 3 ? 3 : fat) * 10 + 0.5);
+}
+
+/* people who stepped on the scale since it last looked: one record each (call with lock held) */
+static void take_steps(void)
+{
+    const char *path = getenv("FITNESS_SCALE_STEP");
+    FILE *f = fopen(path ? path : "scale.step", "r");
+    char line[128];
+    if (!f) return;
+    while (fgets(line, sizeof line, f)) {
+        int id; double weight, bmi; User u = {1};
+        if (sscanf(line, "%d %d %lf %d %d", &id, &u.height, &weight, &u.age, &u.gender) != 5) continue;
+        u.weight10 = (int)(weight * 10 + 0.5);
+        if (id < 0 || id > 9 || !valid(&u) || history_count >= 256) continue;
+        History *e = &history[history_count++];
+        e->id = id; e->user = u; e->when = time(0) + clock_offset; e->fat10 = fat10_of(&u, &bmi);
+    }
+    fclose(f);
+    remove(path ? path : "scale.step");
 }
 
 static void command(const uint8_t *r)
@@ -116,21 +156,12 @@ static void command(const uint8_t *r)
     case 0x10: { /* measure: height(2) weight*10(2) age gender */
         User u;
         if (len != 6 || !get_user(in, &u)) { nack(cmd, WRONG_COMMAND); return; }
-        double h = u.height / 100.0, bmi = u.weight10 / 10.0 / (h * h);
-        double fat = 1.2 * bmi + 0.23 * u.age - 10.8 * u.gender - 5.4;
-        if (fat < 3) fat = 3;
-        int bmi10 = (int)(bmi * 10 + 0.5), fat10 = (int)(fat * 10 + 0.5);
+        double bmi;
+        int fat10 = fat10_of(&u, &bmi), bmi10 = (int)(bmi * 10 + 0.5);
         int build = bmi < 18.5 ? 0 : bmi < 25 ? 1 : bmi < 30 ? 2 : 3;
         answer(cmd, WAIT, 0, 0, 0.2);
         d[0] = fat10 >> 8; d[1] = fat10 & 0xFF; d[2] = bmi10 >> 8; d[3] = bmi10 & 0xFF; d[4] = build;
         answer(cmd, ACK, d, 5, 1.5);
-        if (history_count < 256) {
-            History *e = &history[history_count++];
-            e->id = 0; e->user = u; e->when = time(0) + clock_offset; e->fat10 = fat10;
-            /* a measurement made for a stored user carries that user's slot */
-            for (int i = 1; i < 10; i++)
-                if (slots[i].used && slots[i].height == u.height && slots[i].age == u.age && slots[i].gender == u.gender) { e->id = i; break; }
-        }
         return;
     }
     case 0x20: put_time(d, time(0) + clock_offset); answer(cmd, ACK, d, 7, 0); return;
@@ -208,6 +239,7 @@ int HID_Write(void *handle, uint8_t *buffer, int length, int *written, int timeo
     if (!plugged()) return FAILED;
     pthread_mutex_lock(&lock);
     if (!opened || !handle) { pthread_mutex_unlock(&lock); return NOT_OPENED; }
+    take_steps();
     if (length >= 65 && queued < 3) command(buffer + 1);
     pthread_mutex_unlock(&lock);
     *written = length;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -147,25 +148,33 @@ namespace Fitness.Tests
         }
 
         [Fact]
-        public void SyncingSavesTheScalesHistoryForTheUserInItsSlot()
+        public void SyncingSavesWhatWasMeasuredOnTheScaleOnceForTheMemberOfItsNumber()
         {
             IFatDevice scale = FrameworkServices.ObjectService.GetService<IFatDevice>();
-            Users user = AddUser(3, 1, 181, 90, 50);
-            Assert.True(scale.WriteUserInfor(3, 181, 90, 50, 1));
+            Users man = AddUser(1, 1, 181, 90, 50), woman = AddUser(2, 0, 160, 64, 30);
+            // measured through the program: the scale answers and keeps nothing
             Assert.NotNull(scale.BeginMeasure(new MeasureArgs { Height = 181, Weight = 90, Age = 50, Gender = 1 }));
+            Program.Step("1 181 90 50 1", "2 160 64 30 0", "7 170 60 30 1");
 
             var sync = (Control)MainContainer.GetContainer(ContainerStyle.TitleBar)[ContainerStyle.MenuBar]["DataSyncMenuButton"];
+            var results = new List<string>();
             ui.Answer = form =>
             {
                 ((Button)form.AcceptButton).PerformClick();
+                results.AddRange(Ui.Descendants(form).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[4].Text));
                 form.Close();
                 return true;
             };
             Ui.Raise(sync, "OnClick", EventArgs.Empty);
-            HealthData saved = Fitness.BLL.HealthData.GetList(user.guid).Single();
+            Ui.Raise(sync, "OnClick", EventArgs.Empty);
+
+            Assert.Equal(new[] { "1:已保存", "2:已保存", "7:没有该编号的用户", "1:已同步", "2:已同步", "7:没有该编号的用户" }, results);
+            HealthData saved = Fitness.BLL.HealthData.GetList(man.guid).Single();
             // BMI 90 / 1.81² = 27.47; fat 1.2*27.5 + 0.23*50 - 10.8 - 5.4 = 28.3
             Assert.Equal(27.47, saved.bmi, 2);
             Assert.Equal(28.3, saved.fp);
+            Assert.Equal(31.5, Fitness.BLL.HealthData.GetList(woman.guid).Single().fp);
+            Assert.Empty(Fitness.BLL.HealthData.GetList(Guid.Empty));
         }
     }
 }

@@ -12,13 +12,21 @@ namespace Fitness.Tests
     internal static class Program
     {
         private static readonly string StateFile = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "scale.test.state");
+        private static readonly string StepFile = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "scale.test.step");
         private static bool registered;
 
         static Program()
         {
             // the stand-in scale reads whether it is plugged in from this file
             System.Environment.SetEnvironmentVariable("FITNESS_SCALE", StateFile);
+            System.Environment.SetEnvironmentVariable("FITNESS_SCALE_STEP", StepFile);
             Plug(true);
+        }
+
+        /// <summary>People step on the stand-in scale, a line each: "member height weight age gender".</summary>
+        public static void Step(params string[] people)
+        {
+            System.IO.File.WriteAllLines(StepFile, people);
         }
 
         /// <summary>Plugs the stand-in scale in or out.</summary>
