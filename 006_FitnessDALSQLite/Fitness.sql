@@ -345,11 +345,12 @@ INSERT INTO [CalorieConsumption] (id,caption,standard,PinyinCode) VALUES
 
 INSERT INTO [KnowledgeCategory] (guid,name,IsLocal) VALUES
   ('de6f145a-f074-549e-bc9a-e7c32e332a67','营养饮食','True'),
-  ('8b6bf0f1-500d-5851-86fc-750189f4f8eb','运动健身','True');
+  ('8b6bf0f1-500d-5851-86fc-750189f4f8eb','运动健身','True'),
+  ('3c1f0d52-8e4b-5a63-9f27-6b1d4e0a7c18','健康常识','True');
 
 INSERT INTO [HealthKnowledge] (guid,categoryid,title,Keyword,detail,createdate,isdelete) VALUES
   ('00000000-0000-0000-0000-000000000000','de6f145a-f074-549e-bc9a-e7c32e332a67','健康知识库','首页','Knowledge/index.htm','2024-01-01 00:00:00',0),
-  ('dbd3f75a-4f40-5066-b29b-262d273bbeda','00000000-0000-0000-0000-000000000000','认识体重指数','BMI','Knowledge/bmi.htm','2024-01-01 00:00:00',0),
+  ('dbd3f75a-4f40-5066-b29b-262d273bbeda','3c1f0d52-8e4b-5a63-9f27-6b1d4e0a7c18','认识体重指数','BMI','Knowledge/bmi.htm','2024-01-01 00:00:00',0),
   ('966af65b-905b-5f28-845a-515394f4f377','de6f145a-f074-549e-bc9a-e7c32e332a67','平衡膳食','饮食','Knowledge/diet.htm','2024-01-01 00:00:00',0),
   ('2755f140-6322-50bb-b1da-159dffd20468','8b6bf0f1-500d-5851-86fc-750189f4f8eb','有氧运动','运动','Knowledge/sport.htm','2024-01-01 00:00:00',0);
 

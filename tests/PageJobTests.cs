@@ -124,7 +124,20 @@ namespace Fitness.Tests
             ClickTab("HealthPlanButton");
             Control page = Program.Page("PlanPanel");
             Click(Ui.Find<Control>(page, "addBtn"));
+            // the name box's prompt is no name
+            Ui.Raise(Ui.Find<Control>(page, "planName"), "OnGotFocus", EventArgs.Empty);
+            Click(Ui.Find<Control>(page, "SaveBtn"));
             Ui.Find<Control>(page, "planName").Text = "减重";
+            // a click on the target's foot, where the box shows it, opens its weight box
+            PictureBox demo = Ui.Find<PictureBox>(page, "ImageDemo");
+            var milestone = ((Fitness.Design.Classic.PluginsPanel.PlanPanel)page).Milestone;
+            RectangleF foot = milestone.FootRightRect;
+            Ui.Raise(demo, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, (int)(foot.X + foot.Width / 2) + (demo.Width - demo.Image.Width) / 2, (int)(foot.Y + foot.Height / 2) + (demo.Height - demo.Image.Height) / 2, 0));
+            NumericUpDown target = Ui.Find<NumericUpDown>(page, "endWeight");
+            Assert.True(target.Visible);
+            target.Value = 70;
+            Click(Ui.Find<Control>(page, "SaveBtn"));
+            target.Value = 69;
             Click(Ui.Find<Control>(page, "SaveBtn"));
             HealthPlan saved = Fitness.BLL.HealthPlan.GetList(user.guid).Single();
             Assert.Equal(new object[] { "减重", 70.0, 69.0, 0 }, new object[] { saved.name, saved.beginweight, saved.endweight, saved.state });
@@ -146,7 +159,7 @@ namespace Fitness.Tests
             ui.Answer = Choose(DialogResult.OK);
             Click(Ui.Find<Control>(page, "UsingBtn"));
             Assert.Equal(1, Fitness.BLL.HealthPlan.GetModel(saved.guid).state);
-            Assert.Equal(new[] { "计划名称已存在，请重新输入!", "启用后不能修改,确认启用本计划吗?" }, ui.Messages);
+            Assert.Equal(new[] { "计划名称不能为空，请重新输入!", "开始体重和目标体重不能相等,请重新输入!", "计划名称已存在，请重新输入!", "启用后不能修改,确认启用本计划吗?" }, ui.Messages);
             Assert.NotNull(Ui.Find<PictureBox>(page, "ImageDemo1").Image);
 
             Click(Ui.Find<Control>(page, "DelBtn"));
@@ -172,11 +185,15 @@ namespace Fitness.Tests
             HealthDiary last = diaries.Single(d => d.mood == @"Images\Face\Face_0.gif|开心1");
             Assert.Equal(string.Format("0.gif|0.gif|{0}月{1}日 晴", DateTime.Today.Month, DateTime.Today.Day), last.weather);
             Assert.Contains("70", last.fistline);
-            // the list shows the newest first; deleting asks first
+            // the list shows the newest first with its weather and face; deleting asks first, and
+            // the pointer resting on the last row moves on
             ListBar bar = Ui.Find<ListBar>(page, "listBar1");
             Assert.Equal(last.guid, ((HealthDiary)bar.Items[0].Data).guid);
+            Assert.Equal(2, bar.Items[0].Cells.OfType<ListBarControl.ImageObj>().Count(c => (c.Name == "picFrom" || c.Name == "MoodFace") && c.Image != null));
             ui.Answer = Choose(DialogResult.OK);
+            Ui.Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, bar.Items[1].Bounds.Y + 5, 0));
             ClickCell(bar, 0, "DiaryDelete");
+            Ui.Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, bar.Items[0].Bounds.Y + 5, 0));
             Assert.Equal(new[] { "删除后无法恢复,确认删除当前日记吗?" }, ui.Messages);
             Assert.EndsWith("开心0", Fitness.BLL.HealthDiary.GetList(user.guid).Single().mood);
         }
@@ -269,8 +286,10 @@ namespace Fitness.Tests
                 return false;
             };
             Click(Ui.Find<Control>(Program.Page("HealthHelp"), "KnowledgeButton"));
-            Assert.Equal(new[] { "健康知识库", "-认识体重指数", "营养饮食", "-平衡膳食", "运动健身", "-有氧运动" }, titles);
+            Assert.Equal(new[] { "健康知识库", "营养饮食", "-平衡膳食", "运动健身", "-有氧运动", "健康常识", "-认识体重指数" }, titles);
             Assert.All(Fitness.BLL.HealthKnowledge.GetList(), k => Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, k.detail))));
+            // an article's page is looked up in the program folder only in a local category
+            Assert.All(Fitness.BLL.HealthKnowledge.GetList().Where(k => k.guid != Guid.Empty), k => Assert.Contains(Fitness.BLL.KnowledgeCategory.GetList(), c => c.guid == k.categoryid && c.IsLocal));
         }
     }
 }

@@ -140,17 +140,24 @@ namespace Fitness.Tests
         {
             Users lily = MeasureJobTests.AddUser(1, 0, 160, 50, 20);
             Users lei = MeasureJobTests.AddUser(2, 1, 175, 70, 35);
-            string[] byNumber = null, byName = null;
+            CommonData.UserInfo = lily;
+            string[] byNumber = null, byName = null, offered = null;
             OnDialog<FormSwitchUser>(f =>
             {
                 Ui.Descendants(f).OfType<Button>().First(b => b.Text == "用户管理...").PerformClick();
+                offered = Ui.Field<Fitness.Design.Classic.Controls.UserListView>(f, "users").DataSource.Select(u => u.UserName).ToArray();
+                // the current user was deleted: the picker stays until another is chosen
                 f.Close();
+                Ui.Raise(Ui.Find<Control>(f, "guestUser"), "OnClick", EventArgs.Empty);
+                Accept(f);
             });
             OnDialog<FormUserManage>(f =>
             {
                 ListBar list = Ui.Find<ListBar>(f, "listBar1");
-                Control search = Ui.Find<Control>(f, "txtSearch");
-                search.Text = "2";
+                TextBox search = Ui.Find<TextBox>(f, "txtSearch");
+                // typing into the box replaces its prompt
+                Ui.Raise(search, "OnGotFocus", EventArgs.Empty);
+                search.AppendText("2");
                 byNumber = list.Items.Cast<ListBarItem>().Select(i => ((Users)i.Data).name).ToArray();
                 search.Text = "1";
                 byName = list.Items.Cast<ListBarItem>().Select(i => ((Users)i.Data).name).ToArray();
@@ -174,8 +181,10 @@ namespace Fitness.Tests
 
             Assert.Equal(new[] { lei.name }, byNumber);
             Assert.Equal(new[] { lily.name }, byName);
-            Assert.Equal(new[] { "该用户为系统用户，不可以删除。", string.Format("警告：此操作会删除用户【{0}】所有信息和测量数据，确认是否删除？", lily.name) }, ui.Messages);
+            Assert.Equal(new[] { "该用户为系统用户，不可以删除。", string.Format("警告：此操作会删除用户【{0}】所有信息和测量数据，确认是否删除？", lily.name), "请选择一个用户。" }, ui.Messages);
             Assert.DoesNotContain(Fitness.BLL.Users.GetList(), u => u.guid == lily.guid);
+            Assert.DoesNotContain(lily.name, offered);
+            Assert.True(CommonData.UserInfo.isguest);
             Assert.Equal(DialogBase.HashPassword("admin"), Fitness.BLL.Users.GetModel(CommonData.AdminInfo.guid).password);
         }
 

@@ -19,6 +19,8 @@ namespace Fitness.Design.Classic
         private readonly TextBox password = new TextBox { UseSystemPasswordChar = true, Enabled = false };
         private readonly Label selectedName = new Label { AutoSize = true };
         private Users selected;
+        // 当前用户已在用户管理中删除：须重新选择用户
+        private bool mustSwitch;
 
         public FormSwitchUser()
         {
@@ -92,11 +94,20 @@ namespace Fitness.Design.Classic
             using (FormUserManage manage = new FormUserManage())
             {
                 manage.ShowDialog(this);
-                if (manage.RequireUpdate)
-                {
-                    LoadUsers();
-                }
+                // 用户管理中可能增删改了用户，选择器总是重新加载
+                LoadUsers();
+                mustSwitch |= manage.RequireSwitch;
             }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (mustSwitch && DialogResult != DialogResult.OK)
+            {
+                e.Cancel = true;
+                Warn("请选择一个用户。");
+            }
+            base.OnFormClosing(e);
         }
 
         protected override bool Accept()

@@ -4,9 +4,10 @@ namespace ListBarControl
     public enum ObjType
     {
         Text,
-        Label,
         Button,
-        Image
+        Image,
+        /// <summary>图片单元格的另一个名称</summary>
+        Label = Image
     }
 
     /// <summary>图片单元格的数据来源</summary>

@@ -932,8 +932,9 @@ namespace ListBarControl
         {
             ListBarItem row = e.Item;
 
-            // The removed row's cells are dropped.
+            // The removed row's cells are dropped, and the hover is found again on the next move.
             row.Cells.Clear();
+            hoveringItemIndex = -1;
 
             // Reselects through the clamped getter, so removing the last selected row moves the
             // selection to the new last row.
@@ -995,6 +996,7 @@ namespace ListBarControl
 
         private void _items_ClearEvent(object sender, EventArgs e)
         {
+            hoveringItemIndex = -1;
             SetScrollBar();
             Invalidate();
         }

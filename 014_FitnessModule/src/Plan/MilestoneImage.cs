@@ -33,11 +33,11 @@ namespace Fitness.Module.Plan
         private EventType hover = EventType.None;
         private bool showFeet = true;
 
-        /// <summary>整个图的区域</summary>
-        public Rectangle ChartRect { get { return new Rectangle(0, 0, 500, 160); } }
+        /// <summary>整个图的区域（与计划页 580×102 的图片框同高，居中后只有横向偏移）</summary>
+        public Rectangle ChartRect { get { return new Rectangle(0, 0, 500, 102); } }
 
         /// <summary>标尺区域</summary>
-        public RectangleF RulerRect { get { return new RectangleF(40, 125, 420, 10); } }
+        public RectangleF RulerRect { get { return new RectangleF(40, 68, 420, 10); } }
 
         /// <summary>当前值图片区域</summary>
         public RectangleF ValueRect { get; private set; }
@@ -109,8 +109,8 @@ namespace Fitness.Module.Plan
             double span = plan.beginweight - plan.endweight;
             double done = span == 0 ? 0 : (plan.beginweight - plan.currentweight) / span;
             float x = RulerRect.Left + RulerRect.Width * (float)Math.Max(0, Math.Min(1, done));
-            ValueRect = new RectangleF(x - 20, RulerRect.Top - 55, 40, 50);
-            ValueTipRect = new RectangleF(x - 35, 5, 70, ValueRect.Top - 10);
+            ValueRect = new RectangleF(x - 20, RulerRect.Top - 40, 40, 35);
+            ValueTipRect = new RectangleF(x - 35, 2, 70, ValueRect.Top - 4);
 
             using (Brush ruler = new LinearGradientBrush(RulerRect, Color.LightGreen, Color.SeaGreen, LinearGradientMode.Horizontal))
             {

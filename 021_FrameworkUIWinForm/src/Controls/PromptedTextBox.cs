@@ -103,10 +103,11 @@ namespace Framework.UI.WinForm.Controls
             {
                 return;
             }
+            // 先清除标志：基类的 Text 设置器与 Text 比较，提示时 Text 为空，清空会被忽略
+            prompting = false;
             switching = true;
             base.Text = string.Empty;
             switching = false;
-            prompting = false;
             ForeColor = foreColor;
             Font = font;
         }
