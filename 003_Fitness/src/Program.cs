@@ -110,7 +110,7 @@ namespace Fitness
                             // Non-XML files are stored by their name without the extension,
                             // pointing to a path relative to the startup folder. Replace removes
                             // every match of the extension text, not just the last one.
-                            s.AddStyle(Path.GetFileName(file).Replace(extension, ""), Path.Combine(string.Format("Style\\{0}",keyname), Path.GetFileName(file)));
+                            s.AddStyle(extension.Length == 0 ? Path.GetFileName(file) : Path.GetFileName(file).Replace(extension, ""), Path.Combine(string.Format("Style\\{0}",keyname), Path.GetFileName(file)));
                         }
                     }
                     CommonData.StyleManager.AddStyle(keyname, s);
