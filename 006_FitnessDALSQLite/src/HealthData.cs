@@ -291,12 +291,10 @@ namespace Fitness.DAL.SQLite
 
         public int GetRecordCount()
         {
-            // The count query has no isdelete filter, so soft-deleted rows are counted too. If the
-            // cell does not unbox as int?, as can happen when SQLite returns a 64-bit integer, the
-            // result falls back to 0.
-            int? r = SqlHelper.ExecuteDataTable(SqlHelper.Connection, "select count(*) as count from HealthData").Rows[0][0] as int?;
-
-            return r != null ? r.Value : 0;
+            // The count query has no isdelete filter, so soft-deleted rows are counted too. The
+            // cell is converted with Convert.ToInt32, since SQLite returns the count as a 64-bit
+            // integer.
+            return Convert.ToInt32(SqlHelper.ExecuteDataTable(SqlHelper.Connection, "select count(*) as count from HealthData").Rows[0][0]);
         }
 
         /// <summary>
