@@ -144,7 +144,7 @@ CREATE TABLE [HealthStandard] (
 );
 
 CREATE TABLE [WaterStandard] (
-  [id]       GUID NOT NULL PRIMARY KEY,  -- NB: WaterStandard.Exists queries a non-existent [guid] column
+  [id]       GUID NOT NULL PRIMARY KEY,
   [gender]   INT  NOT NULL,
   [maxValue] INT  NOT NULL,              -- age upper bound (inclusive)
   [minValue] INT  NOT NULL,              -- age lower bound (inclusive)

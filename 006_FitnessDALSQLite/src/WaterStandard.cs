@@ -34,7 +34,7 @@ namespace Fitness.DAL.SQLite
             // match or a failed query.
             try
             {
-                string sql = "SELECT count(*) FROM [WaterStandard] WHERE guid=@guid";
+                string sql = "SELECT count(*) FROM [WaterStandard] WHERE id=@guid";
                 return SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, sql, parameters) > 0;
             }
             catch (Exception ex)
