@@ -725,11 +725,12 @@ namespace Fitness.Design.ContainerBase
             Current = plug;
             if(HideOther)
             {
-                // Assumes every child implements IPlugins; any other child control makes the
-                // foreach cast throw.
-                foreach (IPlugins item in this.Controls)
+                // Only children that implement IPlugins are hidden; any other child control is
+                // skipped.
+                foreach (Control ctl in this.Controls)
                 {
-                    if (!item.Equals(plug))
+                    IPlugins item = ctl as IPlugins;
+                    if (item != null && !item.Equals(plug))
                     {
                         item.Hide();
                     }
