@@ -639,9 +639,10 @@ namespace Fitness.Design.ContainerBase
                 {
                     return;
                 }
-                foreach (IPlugins item in Controls)
+                foreach (Control ctrl in Controls)
                 {
-                    if (!item.Equals(plug))
+                    IPlugins item = ctrl as IPlugins;
+                    if (item != null && !item.Equals(plug))
                     {
                         item.Hide();
                     }
