@@ -245,11 +245,8 @@ namespace Fitness.Design.ContainerPlugins
         /// <param name="e"></param>
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (Parent.WindowState != FormWindowState.Maximized)
-            {
-                IsMouseDown = false;
-                IsSend = false;
-            }
+            IsMouseDown = false;
+            IsSend = false;
 
             base.OnMouseUp(e);
         }
