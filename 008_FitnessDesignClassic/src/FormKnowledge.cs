@@ -179,12 +179,20 @@ namespace Fitness.Design.Classic
                 {
                     uri = new Uri(url);
                 }
+                // Page scripts open files from the program's folder only.
+                if (uri.IsFile && !IsInAppFolder(uri))
+                    return;
                 webBrowser1.Navigate(uri);
             }
             catch
             {
 
             }
+        }
+        private static bool IsInAppFolder(Uri uri)
+        {
+            string root = Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(uri.LocalPath).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
         public void Navigate(string url)
         {
