@@ -504,7 +504,7 @@ namespace Fitness.Design.Classic.PluginsPanel
                     if (!Plan.AddPlan(Current))
                     {
                         Fitness.Design.Classic.Controls.MessageBox.Show("保存失败", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        IsUpdate = true;
+                        IsUpdate = false;
                         IsView = false;
                         SetHeight = true;
                         return;
