@@ -76,7 +76,7 @@ namespace Fitness.Design.Classic.Controls
             //不是整数，自动进1行
             if (Math.Truncate(ifs) < ifs)
             {
-                ifs++;
+                ifs = Math.Truncate(ifs) + 1;
             }
             // Each line is taken as 12 pixels tall whatever the font, so three lines make the
             // label and the tag 36 pixels high.
