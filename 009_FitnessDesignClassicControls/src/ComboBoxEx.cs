@@ -36,6 +36,7 @@ namespace Fitness.Design.Classic.Controls
             // OwnerDrawVariable makes the base class ask OnMeasureItem for each item's size and
             // OnDrawItem to paint it.
             DrawMode = DrawMode.OwnerDrawVariable;
+            ItemHeight = 10;
             _items = new ComboBoxExItemCollection();
             // Changes to the typed collection are copied into base.Items through these events. The
             // base list decides how many rows exist and which indexes get drawn.
@@ -82,8 +83,14 @@ namespace Fitness.Design.Classic.Controls
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
-            // The flags are only ever set to true and are never cleared. Once an item has turned
-            // text on, every item drawn after it also shows text.
+            if (e.Index < 0)
+            {
+                base.OnDrawItem(e);
+                return;
+            }
+            // The flags are reset to their starting values before each item is drawn.
+            ShowImage = true;
+            ShowText = false;
             switch (Items[e.Index].Style)
             {
                 case ItemShowSytle.Text:
@@ -144,10 +151,13 @@ namespace Fitness.Design.Classic.Controls
             {
                 e.ItemHeight = ItemHeight;
             }
-            // This line needs every item to have an image, or it throws. The drop-down width ends
-            // up as the width of whichever item was measured last.
-            e.ItemWidth = Items[e.Index].Image.Width;
-            DropDownWidth = e.ItemWidth;
+            // Items without an image leave the width alone. The drop-down width ends
+            // up as the width of whichever item with an image was measured last.
+            if (Items[e.Index].Image != null)
+            {
+                e.ItemWidth = Items[e.Index].Image.Width;
+                DropDownWidth = e.ItemWidth;
+            }
             base.OnMeasureItem(e);
         }
 
