@@ -66,7 +66,7 @@ namespace Fitness.Design.Classic.Controls
         /// </summary>
         [Browsable(true)]
         [Description("下载项显示方式!")]
-        [DefaultValue(typeof(ItemShowSytle), "Image")]
+        [DefaultValue(typeof(ItemShowSytle), "TextAndImage")]
         [Category("绘制属性")]
         public ItemShowSytle Style { get; set; }
 
