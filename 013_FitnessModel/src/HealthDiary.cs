@@ -36,15 +36,15 @@ namespace Fitness.Model
         {
             get
             {
-                // Throws on a null mood because the Split happens before the try block.
-                string[] arr = mood.Split('|');
+                // A null mood is read as empty, so no file is found.
+                string[] arr = (mood ?? string.Empty).Split('|');
                 try
                 {
                     // 图片名
                     string fileName = Path.Combine(Application.StartupPath, arr[0]);
                     // When the file is missing, the field keeps any earlier image, or null if none
                     // was loaded.
-                    if (File.Exists(fileName))
+                    if (File.Exists(fileName) && !(_moodFace != null && arr[0].Equals(_moodFace.Tag)))
                     {
                         _moodFace = Image.FromFile(fileName);
                         _moodFace.Tag = arr[0];
@@ -136,10 +136,10 @@ namespace Fitness.Model
             get
             {
                 // 除小黄脸以外其他表情需转换成“fileName|caption”的格式。
-                string[] arr = _mood.Split('|');
-                // This tests the string length, not the part count, so it is true only for a
-                // two-character value.
-                if (_mood.Length == 2)
+                string[] arr = (_mood ?? string.Empty).Split('|');
+                // This tests the string length and the part count, so it is true only for a
+                // two-character value with a separator.
+                if (_mood != null && _mood.Length == 2 && arr.Length == 2)
                 {
                     _mood = arr[1];
                 }
@@ -156,7 +156,7 @@ namespace Fitness.Model
             {
                 //arr[0]  表情图片名
                 //arr[1]  表情描述
-                string[] arr = _mood.Split('|');
+                string[] arr = (_mood ?? string.Empty).Split('|');
                 // A "file|caption" value yields the caption; a plain value is its own caption.
                 if (arr.Length == 2)
                     _moodCaption = arr[1];
