@@ -40,10 +40,10 @@ namespace System
         /// <returns></returns>
         public static T GetValue<T>(this Enum field)
         {
-            // The lookup key here is the full type name, e.g. "System.Int32", but the
-            // single-argument attribute constructor stores the short name "Int32", so the two only
-            // meet if the attribute was given the full name as an explicit key.
-            return GetValue<T>(field, typeof(T).FullName);
+            // The lookup key here is the short type name, e.g. "Int32", as stored by the
+            // single-argument attribute constructor; an explicit full-name key is also accepted.
+            Object obj = field.GetValue(typeof(T).Name) ?? field.GetValue(typeof(T).FullName);
+            return obj != null ? (T)obj : default(T);
         }
 
         /// <summary>
