@@ -355,8 +355,10 @@ namespace ListBarControl
                 }
                 else
                 {
-                    OnSelectionChanged(new SelectionChangedArgs(null, null, -1, -1));
-                    selectedItem = null;
+                    OnSelectionChanged(new SelectionChangedArgs(Items[value], null, value, -1));
+                    Items[value].IsSelected = true;
+                    DrawSelectedItem(null, Items[value]);
+                    selectedItem = Items[value];
                     selectedIndex = value;
                 }
                 // Height / (ItemHeight + Margin.Top) approximates how many rows fit. Example:
@@ -671,7 +673,7 @@ namespace ListBarControl
                                     var type = propDesc.PropertyType.Name;
 
                                     // A DBNull column value becomes an empty string here.
-                                    string value = propDesc.GetValue(data).ToString();
+                                    string value = Convert.ToString(propDesc.GetValue(data));
 
                                     value = SetValueFormat(propDesc, data, obj, type, value);
                                     txt.Text = value;
@@ -681,7 +683,7 @@ namespace ListBarControl
                                 ButtonObj btn = obj as ButtonObj;
                                 if (btn != null)
                                 {
-                                    btn.Text = propDesc.GetValue(data).ToString();
+                                    btn.Text = Convert.ToString(propDesc.GetValue(data));
                                 }
                                 break;
                             case ObjType.Image:
@@ -723,7 +725,7 @@ namespace ListBarControl
                 case DataType.AbsolutePath:
                     #region AbsolutePath
 
-                    string tmpPath = propDesc.GetValue(dataItem).ToString();
+                    string tmpPath = Convert.ToString(propDesc.GetValue(dataItem));
                     if (System.IO.File.Exists(tmpPath))
                     {
                         try
@@ -745,7 +747,7 @@ namespace ListBarControl
                     #region RelativePath
 
                     // Path.Combine returns the stored value unchanged when it is already rooted.
-                    string tmpPath2 = System.IO.Path.Combine(Application.StartupPath, propDesc.GetValue(dataItem).ToString());
+                    string tmpPath2 = System.IO.Path.Combine(Application.StartupPath, Convert.ToString(propDesc.GetValue(dataItem)));
                     if (File.Exists(tmpPath2))
                     {
                         try
@@ -781,7 +783,7 @@ namespace ListBarControl
 
                     #region Image
 
-                    img.Image = (Image)propDesc.GetValue(dataItem);
+                    img.Image = propDesc.GetValue(dataItem) as Image;
                     break;
 
                 #endregion
@@ -875,12 +877,23 @@ namespace ListBarControl
         private void _fieldItems_ItemChanged(object sender, ObjChangedArgs e)
         {
             ObjBase tmp;
+            ObjBase newfield;
             foreach (ListBarItem row in Items)
             {
-                // Every row receives the same NewItem instance rather than a clone.
+                // Each row gets its own clone of NewItem, so cell state and Parent are per row.
                 tmp = row.Cells.Find(e.OldItem.Key);
+                if (tmp != null && tmp.RegClickEvent)
+                {
+                    tmp.ItemButtonClick -= obj_ItemButtonClick;
+                }
                 row.Cells.Remove(tmp);
-                row.Cells.Add(e.NewItem);
+                newfield = e.NewItem.Clone();
+                if (newfield.RegClickEvent)
+                {
+                    newfield.ItemButtonClick += obj_ItemButtonClick;
+                }
+                newfield.Parent = row;
+                row.Cells.Add(newfield);
             }
             Invalidate();
         }
@@ -938,6 +951,8 @@ namespace ListBarControl
 
             // Reselects through the clamped getter, so removing the last selected row moves the
             // selection to the new last row.
+            if (selectedItem != null && Items.IndexOf(selectedItem) >= 0)
+                selectedIndex = Items.IndexOf(selectedItem);
             if (SelectedIndex >= 0 && SelectedIndex < Items.Count)
                 SelectedItem = Items[SelectedIndex];
             else
@@ -973,6 +988,9 @@ namespace ListBarControl
             }
             // Bounds are laid out only after all cells have been added.
             row.SetCellsBound();
+            // A row inserted above the selected one shifts the stored index with it.
+            if (selectedItem != null)
+                selectedIndex = Items.IndexOf(selectedItem);
 
             SetScrollBar();
             Invalidate();
@@ -996,6 +1014,9 @@ namespace ListBarControl
 
         private void _items_ClearEvent(object sender, EventArgs e)
         {
+            selectedItem = null;
+            selectedIndex = -1;
+            hoveredItem = null;
             hoveringItemIndex = -1;
             SetScrollBar();
             Invalidate();
@@ -1268,7 +1289,7 @@ namespace ListBarControl
                                 AutoScrollPosition = new Point(0, (int)(SelectedIndex * (ItemHeight + Padding.Top)));
                             Invalidate();
                         }
-                        break;
+                        return true;
 
                     case Keys.Down:
                         if (SelectedIndex < Items.Count - 1)
@@ -1280,11 +1301,11 @@ namespace ListBarControl
                                 AutoScrollPosition = new Point(0, (int)(SelectedIndex * (ItemHeight + Padding.Top)));
                             Invalidate();
                         }
-                        break;
+                        return true;
                 }
             }
 
-            // The base is always called, so arrow keys also go through normal key processing.
+            // Other keys, and arrow keys with no row selected, go through normal key processing.
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
