@@ -220,8 +220,7 @@ namespace Fitness.Design
         }
         /// <summary>
         /// A null plug is ignored. The new plug-in is shown before the others are hidden, and every
-        /// other child is hidden. Each child is cast to IPlugins, so a non-plug-in child throws
-        /// InvalidCastException.
+        /// other child that is a plug-in is hidden; other child controls are skipped.
         /// </summary>
         public void Switch(IPlugins plug)
         {
@@ -230,9 +229,10 @@ namespace Fitness.Design
                 this.Add(plug);
                 plug.Show();
                 this.Current = plug;
-                foreach (IPlugins item in Controls)
+                foreach (Control ctl in Controls)
                 {
-                    if (!item.Equals(plug))
+                    IPlugins item = ctl as IPlugins;
+                    if (item != null && !item.Equals(plug))
                     {
                         item.Hide();
                     }
