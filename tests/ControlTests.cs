@@ -38,6 +38,7 @@ namespace Fitness.Tests
             Assert.Equal(2, bar.Items.Count);
             Assert.Equal("用户名:李四", ((TextObj)bar.Items[1].Cells.First()).Text);
             Assert.Equal(0, bar.SelectedIndex);
+            Assert.Same(bar.Items[0], bar.SelectedItem);
 
             var row = new Row { name = "王五" };
             var item = new ListBarItem(bar) { Data = row };
@@ -55,6 +56,12 @@ namespace Fitness.Tests
             Assert.Equal(2, bar.Items.Count);
             Assert.False(bar.Items[0].IsSelected && bar.Items[1].IsSelected);
             Assert.Contains(1, selected);
+
+            // binding anew, as a page does when it is opened again, selects its first row
+            bar.SelectedIndex = 0;
+            bar.DataSource = new List<Row> { new Row { name = "赵六" } };
+            Assert.True(bar.Items[0].IsSelected);
+            Assert.Same(bar.Items[0], bar.SelectedItem);
         }
 
         private class TestTree : TreeControl
