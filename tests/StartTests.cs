@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Fitness.Design;
 using Fitness.IDesign;
 using Fitness.Module;
@@ -30,6 +32,27 @@ namespace Fitness.Tests
             Assert.Equal("MeasurePanel", MainContainer.GetContainer(ContainerStyle.Content).Current.Name);
             Assert.NotNull(CommonData.Style);
 
+        }
+
+        [Fact]
+        public void AFileWithoutExtensionInAThemeFolderLeavesTheThemesLoaded()
+        {
+            var manager = CommonData.StyleManager;
+            var buttons = CommonData.BtnStyle;
+            string stray = Path.Combine(Application.StartupPath, "Style", "Blue", "README");
+            File.WriteAllText(stray, "");
+            try
+            {
+                Program.Call("LoadStyles");
+                Assert.NotNull(CommonData.StyleManager.GetStyle("Blue"));
+                Assert.NotNull(CommonData.StyleManager.GetStyle("Green"));
+            }
+            finally
+            {
+                File.Delete(stray);
+                CommonData.StyleManager = manager;
+                CommonData.BtnStyle = buttons;
+            }
         }
     }
 }
