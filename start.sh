@@ -9,5 +9,5 @@ weather=$!
 python3 -m smtpd -n -c DebuggingServer 127.0.0.1:2525 > "$root/bin/smtp.log" 2>&1 &
 smtp=$!
 trap 'kill $weather $smtp 2>/dev/null' EXIT INT TERM
-sh 003_Fitness/link-paths.sh bin
+sh Fitness/link-paths.sh bin
 cd bin && MONO_IOMAP=all mono Fitness.exe

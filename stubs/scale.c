@@ -8,7 +8,7 @@
  * "scale.state" in the current folder). A file whose first character is '0' means unplugged;
  * any other content, or no file, means plugged in. The monitor polls it and reports each change.
  *
- * The simulated scale speaks the framing described in 020_FitnessUtility/src/FatCommandWrapper.cs:
+ * The simulated scale speaks the framing described in Fitness.Utility/src/FatCommandWrapper.cs:
  * 64-byte reports (65 with the report ID in front), request  A5 cmd len data.. sum,
  * answer 5A cmd status len data.. sum, sum = (cmd + len + data..) mod 256 for a request and
  * (cmd + status + len + data..) mod 256 for an answer; status 06 ACK, 15 NACK (data = error type),

@@ -7,7 +7,7 @@
  * system's move loop does. libX11 is opened at run time; other messages are ignored.
  * Program.IsPreviousAppRunning brings a running copy to the front with ShowWindowAsync and
  * SetForegroundWindow: both raise the window; a zero handle does nothing.
- * Built into the program folder as libuser32.so and libUser32.so (003_Fitness/Fitness.csproj).
+ * Built into the program folder as libuser32.so and libUser32.so (Fitness/Fitness.csproj).
  */
 #include <dlfcn.h>
 #include <unistd.h>

@@ -19,7 +19,7 @@ namespace Fitness.Tests
             SqlHelper.Connection.Close();
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fitness.db");
             File.Delete(file);
-            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "006_FitnessDALSQLite", "Fitness.sql"));
+            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "Fitness.DAL.SQLite", "Fitness.sql"));
             using (var connection = new SQLiteConnection("Data Source=" + file))
             {
                 connection.Open();
