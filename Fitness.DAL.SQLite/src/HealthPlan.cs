@@ -30,8 +30,7 @@ namespace Fitness.DAL.SQLite
                 // The count comes back through ExecuteNonQueryValue, so the comparison depends on
                 // that helper returning the scalar from the SELECT rather than a count of affected
                 // rows.
-                var flag= SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE guid=@guid", parameters) > 0;
-                return flag;
+                return SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE guid=@guid", parameters) > 0;
             }
             catch (Exception e)
             {
@@ -59,8 +58,7 @@ namespace Fitness.DAL.SQLite
 
                 // Names are unique only per user: the same name under another userguid is not
                 // counted.
-                var flag = SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE userguid=@userguid and name=@name", parameters) > 0;
-                return flag;
+                return SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE userguid=@userguid and name=@name", parameters) > 0;
             }
             catch (Exception e)
             {
@@ -128,10 +126,8 @@ namespace Fitness.DAL.SQLite
 	                    // 3 for failed. UpdatePlanState and GetActivationPlan rely on these
 	                    // numbers.
 	                    parameters[16].Value = entity.state;
-	                    var flag = SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"INSERT INTO [HealthPlan]([guid],[name],[userguid],[beginweight],[currentweight],[endweight],[begindate],[enddate],[completedate],[iscomplete],[memo],[createdate],[isdelete],[backimage],[image],[tipimage],[state]) VALUES (@guid,@name,@userguid,@beginweight,@currentweight,@endweight,@begindate,@enddate,@completedate,@iscomplete,@memo,@createdate,@isdelete,@backimage,@image,@tipimage,@state)",
+	                    return SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"INSERT INTO [HealthPlan]([guid],[name],[userguid],[beginweight],[currentweight],[endweight],[begindate],[enddate],[completedate],[iscomplete],[memo],[createdate],[isdelete],[backimage],[image],[tipimage],[state]) VALUES (@guid,@name,@userguid,@beginweight,@currentweight,@endweight,@begindate,@enddate,@completedate,@iscomplete,@memo,@createdate,@isdelete,@backimage,@image,@tipimage,@state)",
 	                                                    parameters) > 0;
-
-	                    return flag;
 	                }
 	                catch (Exception e)
 	                {
@@ -191,10 +187,8 @@ namespace Fitness.DAL.SQLite
                         parameters[16].Value = entity.state;
                         // When no row has this guid, zero rows change and the method returns false
                         // instead of inserting.
-                        var flag = SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"UPDATE [HealthPlan] SET [name] = @name,[userguid] = @userguid,[beginweight] = @beginweight,[currentweight] = @currentweight,[endweight] = @endweight,[begindate] = @begindate,[enddate] = @enddate,[completedate] = @completedate,[iscomplete] = @iscomplete,[memo] = @memo,[createdate] = @createdate,[isdelete] = @isdelete,backimage=@backimage,[image]=@image,tipimage=@tipimage,state=@state WHERE guid=@guid",
+                        return SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"UPDATE [HealthPlan] SET [name] = @name,[userguid] = @userguid,[beginweight] = @beginweight,[currentweight] = @currentweight,[endweight] = @endweight,[begindate] = @begindate,[enddate] = @enddate,[completedate] = @completedate,[iscomplete] = @iscomplete,[memo] = @memo,[createdate] = @createdate,[isdelete] = @isdelete,backimage=@backimage,[image]=@image,tipimage=@tipimage,state=@state WHERE guid=@guid",
                                                     parameters) > 0;
-
-                return flag;
             }
             catch (Exception e)
             {
@@ -217,8 +211,7 @@ namespace Fitness.DAL.SQLite
 
                 // This is a hard delete even though the table has an isdelete column. A guid that
                 // is not present returns false.
-                var flag = SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"DELETE FROM [HealthPlan] WHERE guid=@guid", parameters) > 0;
-                      return flag;
+                return SqlHelper.ExecuteNonQuery(SqlHelper.Connection, @"DELETE FROM [HealthPlan] WHERE guid=@guid", parameters) > 0;
                     }
                     catch (Exception e)
                     {
@@ -397,8 +390,7 @@ namespace Fitness.DAL.SQLite
             try
             {
                 // This query has no user filter.
-                var flag = SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE state=1" ) <= 0;
-                return flag;
+                return SqlHelper.ExecuteNonQueryValue(SqlHelper.Connection, @"SELECT count(*) FROM [HealthPlan] WHERE state=1" ) <= 0;
             }
             catch (Exception e)
             {
