@@ -109,21 +109,21 @@ namespace Fitness.Model
             if (arr.Length != 3)
             { return; }
 
-            string text1 = arr[0];
-            string text2 = arr[1];
+            string fromFile = arr[0];
+            string toFile = arr[1];
             this.Description = arr[2];
 
             ImageFrom = null;
-            string fileName = Path.Combine(Application.StartupPath, string.Format(@"images\weather\{0}", text1));
+            string fileName = Path.Combine(Application.StartupPath, string.Format(@"images\weather\{0}", fromFile));
             if (File.Exists(fileName))
             {
                 ImageFrom = Image.FromFile(fileName);
             }
             ImageTo = null;
             // Same start and end weather leaves ImageTo null, so only one image is shown.
-            if (text1 != text2)
+            if (fromFile != toFile)
             {
-                fileName = Path.Combine(Application.StartupPath, string.Format(@"images\weather\{0}", text2));
+                fileName = Path.Combine(Application.StartupPath, string.Format(@"images\weather\{0}", toFile));
                 if (File.Exists(fileName))
                 {
                     ImageTo = Image.FromFile(fileName);
