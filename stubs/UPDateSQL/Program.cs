@@ -1,5 +1,5 @@
 // Stand-in for UPDateSQL.exe, the product's program that UpdateAfterRun starts from an update
-// folder as "updater\UPDateSQL.exe updater\Update.sql"; it is not in the first commit.
+// folder as "updater\UPDateSQL.exe updater\Update.sql"; its own source is not here.
 // It runs the SQL file on the program's database, Fitness.db in the folder above the working
 // directory (the folder into which UpdateAfterRun copies AppStart.exe and AppUpdate.exe), through
 // SQLite's own library, and prints SQLite's message and exits with 1 when a statement fails.
