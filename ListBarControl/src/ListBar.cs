@@ -877,23 +877,15 @@ namespace ListBarControl
         private void _fieldItems_ItemChanged(object sender, ObjChangedArgs e)
         {
             ObjBase tmp;
-            ObjBase newfield;
             foreach (ListBarItem row in Items)
             {
-                // Each row gets its own clone of NewItem, so cell state and Parent are per row.
                 tmp = row.Cells.Find(e.OldItem.Key);
                 if (tmp != null && tmp.RegClickEvent)
                 {
                     tmp.ItemButtonClick -= obj_ItemButtonClick;
                 }
                 row.Cells.Remove(tmp);
-                newfield = e.NewItem.Clone();
-                if (newfield.RegClickEvent)
-                {
-                    newfield.ItemButtonClick += obj_ItemButtonClick;
-                }
-                newfield.Parent = row;
-                row.Cells.Add(newfield);
+                AddFieldCell(row, e.NewItem);
             }
             Invalidate();
         }
@@ -915,19 +907,26 @@ namespace ListBarControl
 
         private void _fieldItems_ItemAdded(object sender, ObjAddedArgs e)
         {
-            ObjBase newfield;
             foreach (ListBarItem row in Items)
             {
-                // Each row gets its own clone, so cell state and Parent are per row.
-                newfield = e.Item.Clone();
-                if (newfield.RegClickEvent)
-                {
-                    newfield.ItemButtonClick += obj_ItemButtonClick;
-                }
-                newfield.Parent = row;
-                row.Cells.Add(newfield);
+                AddFieldCell(row, e.Item);
             }
             Invalidate();
+        }
+
+        /// <summary>
+        /// Adds a clone of the field to the row, so cell state and Parent are per row; a button's
+        /// click is forwarded as this control's ItemButtonClick.
+        /// </summary>
+        private void AddFieldCell(ListBarItem row, ObjBase field)
+        {
+            ObjBase newfield = field.Clone();
+            if (newfield.RegClickEvent)
+            {
+                newfield.ItemButtonClick += obj_ItemButtonClick;
+            }
+            newfield.Parent = row;
+            row.Cells.Add(newfield);
         }
 
         private void _fieldItems_ItemClear(object sender, EventArgs e)
