@@ -948,10 +948,12 @@ namespace ListBarControl
             row.Cells.Clear();
             hoveringItemIndex = -1;
 
-            // Reselects through the clamped getter, so removing the last selected row moves the
+            // A selected row that stays keeps the selection at its new index. Otherwise this
+            // reselects through the clamped getter, so removing the last selected row moves the
             // selection to the new last row.
-            if (selectedItem != null && Items.IndexOf(selectedItem) >= 0)
-                selectedIndex = Items.IndexOf(selectedItem);
+            int kept = Items.IndexOf(selectedItem);
+            if (kept >= 0)
+                selectedIndex = kept;
             if (SelectedIndex >= 0 && SelectedIndex < Items.Count)
                 SelectedItem = Items[SelectedIndex];
             else
