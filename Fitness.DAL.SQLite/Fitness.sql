@@ -82,19 +82,19 @@ CREATE TABLE [HealthData] (
   [guid]       GUID     NOT NULL PRIMARY KEY,
   [userguid]   GUID     NOT NULL,
   [age]        INT,
-  [weight]     DECIMAL(10,2),
-  [height]     DECIMAL(10,2),          -- bound as Decimal, read as (int)double.Parse
-  [waist]      DECIMAL(10,2),
-  [hip]        DECIMAL(10,2),
-  [bmi]        DECIMAL(10,2),
-  [whr]        DECIMAL(10,2),
-  [fp]         DECIMAL(10,2),
+  [weight]     REAL,
+  [height]     REAL,                   -- bound as Decimal, read as (int)double.Parse
+  [waist]      REAL,
+  [hip]        REAL,
+  [bmi]        REAL,
+  [whr]        REAL,
+  [fp]         REAL,
   [createdate] DATETIME NOT NULL,
   [isdelete]   BIT      NOT NULL DEFAULT 0,
   [Build]      INT,
-  [area]       DECIMAL(10,4),
-  [bmr]        DECIMAL(10,2),
-  [water]      DECIMAL(10,2)
+  [area]       REAL,
+  [bmr]        REAL,
+  [water]      REAL
 );
 CREATE INDEX IX_HealthData_user ON [HealthData]([userguid],[createdate]);
 

@@ -40,6 +40,9 @@ namespace Fitness.Tests
             Guid me = CommonData.UserInfo.guid;
             Measured(me, DateTime.Today.AddDays(-2).AddHours(8), 70, 20);
             Measured(me, DateTime.Today.AddDays(-2).AddHours(9), 72, 22);
+            // a day whose average is not whole, after a day whose average is
+            Measured(me, DateTime.Today.AddDays(-1).AddHours(8), 72, 20);
+            Measured(me, DateTime.Today.AddDays(-1).AddHours(9), 71, 21);
             Measured(me, DateTime.Today.AddHours(7), 69, 19);
             Measured(me, DateTime.Today.AddDays(-20), 80, 30);
             Measured(Guid.NewGuid(), DateTime.Today.AddHours(7), 50, 10);
@@ -48,10 +51,10 @@ namespace Fitness.Tests
             {
                 ReportChart.CreateChart(new CreateChartArgs(chart, ChartType.Weight, DateType.Week, true, false, true, true, false, false, true));
                 CurveItem curve = chart.GraphPane.CurveList.Single();
-                Assert.Equal(new[] { 71.0, 69.0 }, Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y));
+                Assert.Equal(new[] { 71.0, 71.5, 69.0 }, Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y));
 
                 ReportChart.CreateChart(new CreateChartArgs(chart, ChartType.FatPercents, DateType.LastMonth));
-                Assert.Equal(new[] { 30.0, 21.0, 19.0 }, Enumerable.Range(0, chart.GraphPane.CurveList[0].Points.Count).Select(i => chart.GraphPane.CurveList[0].Points[i].Y));
+                Assert.Equal(new[] { 30.0, 21.0, 20.5, 19.0 }, Enumerable.Range(0, chart.GraphPane.CurveList[0].Points.Count).Select(i => chart.GraphPane.CurveList[0].Points[i].Y));
                 Assert.Equal("脂肪率趋势", chart.GraphPane.Title.Text);
             }
         }
