@@ -162,6 +162,14 @@ namespace Fitness.Tests
             Assert.Equal(new[] { "计划名称不能为空，请重新输入!", "开始体重和目标体重不能相等,请重新输入!", "计划名称已存在，请重新输入!", "启用后不能修改,确认启用本计划吗?" }, ui.Messages);
             Assert.NotNull(Ui.Find<PictureBox>(page, "ImageDemo1").Image);
 
+            // a second plan deleted right after its save leaves the first in the store and the list
+            Click(Ui.Find<Control>(page, "addBtn"));
+            Ui.Find<Control>(page, "planName").Text = "保持";
+            Click(Ui.Find<Control>(page, "SaveBtn"));
+            Click(Ui.Find<Control>(page, "DelBtn"));
+            Assert.Equal(saved.guid, Fitness.BLL.HealthPlan.GetList(user.guid).Single().guid);
+            Assert.Equal(saved.guid, ((HealthPlan)Ui.Find<ListBar>(page, "ListBar").Items.Cast<ListBarItem>().Single().Data).guid);
+
             Click(Ui.Find<Control>(page, "DelBtn"));
             Assert.Empty(Fitness.BLL.HealthPlan.GetList(user.guid));
         }

@@ -446,8 +446,8 @@ namespace Fitness.Design.Classic.PluginsPanel
             if (!VerificationDelete())
                 return;
 
-            // The row is removed only after the store deletes the plan. RemoveAt uses the selected
-            // index, so it relies on the selected row being Current's row.
+            // The row is removed only after the store deletes the plan. Current's row is the
+            // selected one: a click selects it, and so does saving a new plan.
             if (Current != null && Plan.DeletePlan(Current.guid))
             {
                 DataSource.Remove(Current);
@@ -509,11 +509,13 @@ namespace Fitness.Design.Classic.PluginsPanel
                         SetHeight = true;
                         return;
                     }
-                    // A new plan gets its list row only now, after the store has accepted it.
+                    // A new plan gets its list row only now, after the store has accepted it,
+                    // and that row becomes the selected one.
                     ListBarItem item = new ListBarItem(ListBar);
                     item.Data = Current;
                     ListBar.Items.Add(item);
                     ListBar.DataBindingItem(item, Current);
+                    ListBar.SelectedItem = item;
                 }
                 // Current is read back into the controls before the panel switches to view mode.
                 RefreshEntity();
