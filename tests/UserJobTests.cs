@@ -142,6 +142,7 @@ namespace Fitness.Tests
             Users lei = MeasureJobTests.AddUser(2, 1, 175, 70, 35);
             CommonData.UserInfo = lily;
             string[] byNumber = null, byName = null, offered = null;
+            Users highlighted = null;
             OnDialog<FormSwitchUser>(f =>
             {
                 Ui.Descendants(f).OfType<Button>().First(b => b.Text == "用户管理...").PerformClick();
@@ -155,6 +156,7 @@ namespace Fitness.Tests
             {
                 ListBar list = Ui.Find<ListBar>(f, "listBar1");
                 TextBox search = Ui.Find<TextBox>(f, "txtSearch");
+                highlighted = (Users)list.SelectedItem.Data;
                 // typing into the box replaces its prompt
                 Ui.Raise(search, "OnGotFocus", EventArgs.Empty);
                 search.AppendText("2");
@@ -179,6 +181,7 @@ namespace Fitness.Tests
             });
             new FormSwitchUser().ShowDialog(main);
 
+            Assert.Equal(lily.guid, highlighted.guid);
             Assert.Equal(new[] { lei.name }, byNumber);
             Assert.Equal(new[] { lily.name }, byName);
             Assert.Equal(new[] { "该用户为系统用户，不可以删除。", string.Format("警告：此操作会删除用户【{0}】所有信息和测量数据，确认是否删除？", lily.name), "请选择一个用户。" }, ui.Messages);

@@ -137,7 +137,7 @@ namespace Fitness.Design.Classic
         {
             listBar1.DataSource = d;
 
-            listBar1.SelectedIndex = d.IndexOf(CommonData.UserInfo);
+            listBar1.SelectedIndex = d.FindIndex(u => u.guid == CommonData.UserInfo.guid);
 
             RefreshBtnState();
         }
