@@ -152,6 +152,8 @@ namespace Fitness.Tests
             Fitness.BLL.PluginsConfig.Add(new PluginsConfig { PluginsID = Guid.NewGuid(), AssemblyName = "Fitness.Design.Classic.dll", PluginsName = "AboutMenuButton", SequenceID = 1 });
             MethodInfo getPlugins = typeof(FitnessPlugins).GetMethod("GetPlugins", BindingFlags.NonPublic | BindingFlags.Static);
             var placed = (List<IPlugins>)getPlugins.Invoke(null, new object[] { "Fitness.Design.Classic.dll", new[] { typeof(HelpMenuButton), typeof(HomeMenuButton), typeof(AboutMenuButton) } });
+            // another plug-in assembly is placed before the new rows are saved
+            getPlugins.Invoke(null, new object[] { "Other.dll", new Type[0] });
             typeof(FitnessPlugins).GetMethod("AddConfig", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             foreach (IPlugins plug in placed)
             {

@@ -226,8 +226,6 @@ namespace Fitness.Design
 
             //获取当前DLL的配置根节点
             List<PluginsConfig> cfgList = new List<PluginsConfig>();
-            // dbConfig is reset for every assembly processed.
-            dbConfig.Clear();
             try
             {
                 // Quotes are doubled so that the file name stays inside the SQL string literal,
