@@ -80,7 +80,7 @@ namespace Fitness.Tests
             File.WriteAllText(attachment, "70.5 kg");
             string mail = null;
             Label message = null;
-            string error = null, cancelled = null, result = null;
+            string error = null, cancelled = null, result = null, missing = null;
             var listener = new TcpListener(IPAddress.Loopback, 2525);
             ui.Answer = f =>
             {
@@ -109,6 +109,11 @@ namespace Fitness.Tests
                         mail = ReceiveMail(listener);
                         Ui.Wait(() => message.Text == "发送成功!");
                         result = message.Text;
+                        // an attached file gone before the send is a send error too
+                        File.Delete(attachment);
+                        Ui.Raise(send, "OnClick", EventArgs.Empty);
+                        Ui.Wait(() => message.ForeColor == System.Drawing.Color.Red);
+                        missing = message.Text;
                         f.Close();
                     }));
                     return true;
@@ -135,6 +140,7 @@ namespace Fitness.Tests
             Assert.Contains("Subject: =?utf-8?", mail);
             Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("70.5 kg")), mail);
             Assert.Equal("发送成功!", result);
+            Assert.StartsWith("发送出错:", missing);
         }
 
         [Fact]

@@ -576,10 +576,12 @@ namespace Fitness.Design.Classic
         /// </summary>
         public void SendEmail()
         {
-            InitEmail();
             MailMessage mailmsg = null;
             try
             {
+                // Inside the try, so a missing or locked attachment, or a cancel while the
+                // attachments are built, is reported by the catch below.
+                InitEmail();
                 Client.Host = ServerName;
                 Client.Port = ServerPort;
                 // The configured user name and password are the credentials (Mono's SmtpClient
