@@ -30,7 +30,8 @@ namespace Fitness.Design.Classic.PluginsPanel
         DrawRect draw = new DrawRect();
         /// <summary>
         /// While true, MeasureTimeOut waits with no time limit. A "BeforeMeasure" property change
-        /// clears it, and the 30-second timeout then starts counting.
+        /// or an error in the measure thread clears it, and the 30-second timeout then starts
+        /// counting.
         /// </summary>
         bool WaitMeasure = true;
 
@@ -786,13 +787,14 @@ namespace Fitness.Design.Classic.PluginsPanel
                 IsFinish = false;
                 Result = Measure.GetMeasureResult(args as MeasureArgs);
                 IsFinish = true;
-                // Exceptions leave IsFinish false, so the UI side ends by timeout, by form close,
-                // or not at all while WaitMeasure is still true.
+                // Exceptions leave IsFinish false, so the UI side ends by timeout or by form close.
                 this.Invoke(new WaitingFormDelegate(CloseWaitingForm), new object[] { "" });
             }
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.WriteLine(ex);
+                // Ends the untimed wait, so the 30-second limit applies as after "BeforeMeasure".
+                WaitMeasure = false;
             }
         }
 
