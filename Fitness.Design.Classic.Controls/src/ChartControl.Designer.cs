@@ -37,7 +37,7 @@ namespace Fitness.Design.Classic.Controls
         public void ChartRefresh()
         {
             TitleL.Text = Args.Title;
-            ReportChart.CreateChart(new CreateChartArgs(ChartImage, ChartType.LineType, DateType.ShowYear, true,false, true, true, false, false, true));
+            ReportChart.CreateChart(new CreateChartArgs(ChartImage, Args.Type, Args.Data, Args.IsShowGrid, Args.IsShowTitle, Args.IsShowXAxis, Args.IsShowYAxis, Args.IsShowXAxisTitle, Args.IsShowYAxisTitle, Args.IsSmall));
             ChartImage.Refresh();
         }
 
