@@ -150,8 +150,8 @@ namespace Fitness.Model
         {
             get
             {
-                // This takes 10% of BMR plus total consumption: (1388.4 + 1596.7) × 0.1 ≈ 298.5.
-                return (this.BMR + this.CalorieConsumption) * 0.1;
+                // 10% of the total consumption, which already holds the BMR: 1596.7 × 0.1 ≈ 159.7.
+                return this.CalorieConsumption * 0.1;
             }
         }
         public double CalorieIntake
